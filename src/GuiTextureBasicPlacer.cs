@@ -1,0 +1,32 @@
+using System;
+[Serializable]
+public class GuiTextureBasicPlacer
+    : UnityEngine.MonoBehaviour
+{
+    public float x_position;
+    
+    public float y_position;
+    
+    public int x_scale;
+    
+    public int y_scale;
+    
+    public GuiTextureBasicPlacer()
+    {
+    }
+    
+    /// <summary>
+    /// Inset size is x_scale and y_scale percent of the current screen, truncated to whole pixels.
+    /// </summary>
+    public void Awake()
+    {
+        ((UnityEngine.Component)this).GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)(UnityEngine.Screen.width * x_scale / 100), (float)(UnityEngine.Screen.height * y_scale / 100));
+        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        // Dividing by 100 turns the percentage fields into viewport coordinates between 0 and 1.
+        position.x = x_position / 100;
+        ((UnityEngine.Component)this).transform.position = position;
+        position = ((UnityEngine.Component)this).transform.position;
+        position.y = y_position / 100;
+        ((UnityEngine.Component)this).transform.position = position;
+    }
+}

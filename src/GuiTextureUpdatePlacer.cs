@@ -1,0 +1,37 @@
+using System;
+[Serializable]
+public class GuiTextureUpdatePlacer
+    : UnityEngine.MonoBehaviour
+{
+    public float x_position;
+    
+    public float y_position;
+    
+    public int x_scale;
+    
+    public int y_scale;
+    
+    public GuiTextureUpdatePlacer()
+    {
+    }
+    
+    /// <summary>
+    /// Size and place are fixed once at Awake; the empty Update never re-lays the control after a
+    /// resolution change.
+    /// </summary>
+    public void Awake()
+    {
+        ((UnityEngine.Component)this).GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)(UnityEngine.Screen.width * x_scale / 100), (float)(UnityEngine.Screen.height * y_scale / 100));
+        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        // Viewport units, so 100 means the right or top edge.
+        position.x = x_position / 100;
+        ((UnityEngine.Component)this).transform.position = position;
+        position = ((UnityEngine.Component)this).transform.position;
+        position.y = y_position / 100;
+        ((UnityEngine.Component)this).transform.position = position;
+    }
+    
+    public void Update()
+    {
+    }
+}

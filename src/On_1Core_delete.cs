@@ -1,0 +1,18 @@
+using System;
+[Serializable]
+public class On_1Core_delete
+    : UnityEngine.MonoBehaviour
+{
+    public On_1Core_delete()
+    {
+    }
+    
+    public void Awake()
+    {
+        // Only single-core devices lose this object; multi-core devices keep it.
+        if (UnityEngine.SystemInfo.processorCount == 1)
+        {
+            UnityEngine.Object.DestroyObject((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+        }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+[Serializable]
+public class On_1Core_delete_water
+    : UnityEngine.MonoBehaviour
+{
+    public Water script;
+    
+    public On_1Core_delete_water()
+    {
+    }
+    
+    public void Awake()
+    {
+        // Disables the Water component only on single-core devices; the GameObject itself stays.
+        if (UnityEngine.SystemInfo.processorCount == 1)
+        {
+            // Throws if no Water component sits on the same object.
+            script = (Water)((UnityEngine.Component)this).GetComponent(typeof(Water));
+            ((UnityEngine.Behaviour)script).enabled = false;
+        }
+    }
+}

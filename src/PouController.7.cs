@@ -1,0 +1,680 @@
+using System;
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+
+public partial class PouController : MonoBehaviour
+{
+	/// <summary>
+	/// Each Generator pairs with an Enumerator that holds the routine's state in _state; states 1
+	/// and up are resume points after a WaitForSeconds, and state 1 means finished.
+	/// </summary>
+	[Serializable]
+	internal sealed class IdleTalkGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public IdleTalkGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new IdleTalkEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class IdleTalkEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			/// <summary>
+			/// These fields hold values kept between resumes of the idle-talk routine.
+			/// </summary>
+			internal DateTime SavedTime01;
+
+			internal DateTime SavedTime02;
+
+			internal DateTime SavedTime03;
+
+			internal DateTime SavedTime04;
+
+			internal DateTime SavedTime05;
+
+			internal DateTime SavedTime06;
+
+			internal DateTime SavedTime07;
+
+			internal DateTime SavedTime08;
+
+			internal DateTime SavedTime09;
+
+			internal DateTime SavedTime10;
+
+			internal DateTime SavedTime11;
+
+			internal DateTime SavedTime12;
+
+			internal DateTime SavedTime13;
+
+			internal DateTime SavedTime14;
+
+			internal DateTime SavedTime15;
+
+			internal DateTime SavedTime16;
+
+			internal DateTime SavedTime17;
+
+			internal DateTime SavedTime18;
+
+			internal DateTime SavedTime19;
+
+			internal DateTime SavedTime20;
+
+			internal DateTime SavedTime21;
+
+			internal DateTime SavedTime22;
+
+			internal DateTime SavedTime23;
+
+			internal DateTime SavedTime24;
+
+			internal DateTime SavedTime25;
+
+			internal float SpanSeconds;
+
+			internal float OffsetSeconds;
+
+			internal Vector3 TargetPosition;
+
+			internal PouController Owner;
+
+			public IdleTalkEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class BuyMeSpeechGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public BuyMeSpeechGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new BuyMeSpeechEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class BuyMeSpeechEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal PouController Owner;
+
+			public BuyMeSpeechEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			/// <summary>
+			/// The default case is the first call; every numbered case resumes after the wait
+			/// yielded by the step before it.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("youare.wav"));
+						return Yield(3, new WaitForSeconds(2f));
+					case 3:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("poor.wav"));
+						return Yield(4, new WaitForSeconds(2f));
+					case 4:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("ineed.wav"));
+						return Yield(5, new WaitForSeconds(2f));
+					// The last ineed.wav is followed by a 7 s wait, so one_say_buy_me stays 1 for
+					// about 15 s in all and a second start during that time finds it set and ends
+					// at once.
+					case 5:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("ineed.wav"));
+						return Yield(6, new WaitForSeconds(7f));
+					case 6:
+						Owner.one_say_buy_me = 0;
+						break;
+					default:
+						// one_say_buy_me is the re-entry guard: only a run that finds it 0 speaks,
+						// and only the final step clears it, so at most one nag sequence plays at
+						// a time.
+						if (Owner.one_say_buy_me != 0)
+							break;
+						Owner.one_say_buy_me = 1;
+						Owner.StartCoroutine_Auto(Owner.say_to_me("ineed.wav"));
+						return Yield(2, new WaitForSeconds(2f));
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class MenuBuyMeGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public MenuBuyMeGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new MenuBuyMeEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class MenuBuyMeEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal PouController Owner;
+
+			public MenuBuyMeEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("youare.wav"));
+						return Yield(3, new WaitForSeconds(2f));
+					case 3:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("poor.wav"));
+						return Yield(4, new WaitForSeconds(2f));
+					// menu_buy_me is set to 1 for 20 s and then back to 0 for 60 s, three times
+					// over, so the flag is up for 60 s out of roughly 4.5 minutes.
+					case 4:
+						Owner.menu_buy_me = 1;
+						return Yield(5, new WaitForSeconds(20f));
+					case 5:
+						Owner.menu_buy_me = 0;
+						return Yield(6, new WaitForSeconds(60f));
+					case 6:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("youare.wav"));
+						return Yield(7, new WaitForSeconds(2f));
+					case 7:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("poor.wav"));
+						return Yield(8, new WaitForSeconds(2f));
+					case 8:
+						Owner.menu_buy_me = 1;
+						return Yield(9, new WaitForSeconds(20f));
+					case 9:
+						Owner.menu_buy_me = 0;
+						return Yield(10, new WaitForSeconds(60f));
+					case 10:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("youare.wav"));
+						return Yield(11, new WaitForSeconds(2f));
+					case 11:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("poor.wav"));
+						return Yield(12, new WaitForSeconds(2f));
+					case 12:
+						Owner.menu_buy_me = 1;
+						return Yield(13, new WaitForSeconds(20f));
+					case 13:
+						Owner.menu_buy_me = 0;
+						break;
+					default:
+						// This routine only runs when the install is older than 9999 days; for any
+						// smaller durationInstall it ends without speaking or touching
+						// menu_buy_me.
+						if (Owner.durationInstall.Days <= 9999)
+							break;
+						return Yield(2, new WaitForSeconds(60f));
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class NeedsSpeechGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public NeedsSpeechGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new NeedsSpeechEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class NeedsSpeechEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal PouController Owner;
+
+			public NeedsSpeechEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("hungry.wav"));
+						return Yield(3, new WaitForSeconds(2f));
+					case 3:
+						return CheckPlay();
+					case 4:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("boring.wav"));
+						return Yield(5, new WaitForSeconds(2f));
+					case 5:
+						return CheckMoney();
+					case 6:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("poor.wav"));
+						return Yield(7, new WaitForSeconds(2f));
+					case 7:
+						return CheckEnergy();
+					case 8:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("sleepy.wav"));
+						return Yield(9, new WaitForSeconds(2f));
+					case 9:
+						return CheckHealth();
+					case 10:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("sick.wav"));
+						return Yield(11, new WaitForSeconds(2f));
+					case 11:
+						// shitting is started only when the chain reaches the health step's second
+						// line, that is, only when health was below 50.
+						Owner.StartCoroutine_Auto(Owner.shitting());
+						return WaitBeforeNextTalk();
+					case 12:
+						Owner.one_say_what_feel = true;
+						break;
+					default:
+						// one_say_what_feel is cleared here and only set again at the end of the
+						// cycle, so a second start while one is running does nothing.
+						if (!Owner.can_speak || !Owner.one_say_what_feel)
+							break;
+						Owner.one_say_what_feel = false;
+						// Each need below 50 (money below 450) adds an im.wav line plus the need's
+						// own line; needs at or above the threshold are skipped and the chain
+						// moves to the next check.
+						if (Owner.food < 50)
+						{
+							Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+							return Yield(2, new WaitForSeconds(1f));
+						}
+						return CheckPlay();
+				}
+				YieldDefault(1);
+				return false;
+			}
+
+			private bool CheckPlay()
+			{
+				if (Owner.play < 50)
+				{
+					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+					return Yield(4, new WaitForSeconds(1f));
+				}
+				return CheckMoney();
+			}
+
+			private bool CheckMoney()
+			{
+				if (Owner.money < 450)
+				{
+					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+					return Yield(6, new WaitForSeconds(1f));
+				}
+				return CheckEnergy();
+			}
+
+			private bool CheckEnergy()
+			{
+				if (Owner.energy < 50)
+				{
+					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+					return Yield(8, new WaitForSeconds(1f));
+				}
+				return CheckHealth();
+			}
+
+			private bool CheckHealth()
+			{
+				if (Owner.health < 50)
+				{
+					Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+					return Yield(10, new WaitForSeconds(1f));
+				}
+				return WaitBeforeNextTalk();
+			}
+
+			private bool WaitBeforeNextTalk()
+			{
+				// Range(int, int) with ints gives 40 to 49 whole seconds; the pause runs before
+				// one_say_what_feel is set again, so talks are at least 40 s apart.
+				return Yield(12, new WaitForSeconds((float)UnityEngine.Random.Range(40, 50)));
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class RandomShitGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public RandomShitGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new RandomShitEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class RandomShitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal int RandomRoll;
+
+			internal PouController Owner;
+
+			public RandomShitEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(3, new WaitForSeconds(2f));
+					case 3:
+						break;
+					case 4:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(5, new WaitForSeconds(2f));
+					case 5:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						break;
+					case 6:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(7, new WaitForSeconds(2f));
+					case 7:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(8, new WaitForSeconds(2f));
+					case 8:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						break;
+					case 9:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(10, new WaitForSeconds(2f));
+					case 10:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						return Yield(11, new WaitForSeconds(2f));
+					case 11:
+						Owner.StartCoroutine_Auto(Owner.one_shit());
+						break;
+					default:
+						// Range(int, int) excludes its upper bound, so RandomRoll is 1 to 4 and
+						// the RandomRoll == 5 branch is never taken.
+						RandomRoll = UnityEngine.Random.Range(1, 5);
+						// Roll 1 drops one mess, roll 2 drops two, roll 3 drops three and roll 4
+						// drops four, with 2 s between drops; each roll ends the routine after its
+						// last drop.
+						if (RandomRoll == 1)
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+						if (RandomRoll == 2)
+						{
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+							return Yield(2, new WaitForSeconds(2f));
+						}
+						if (RandomRoll == 3)
+						{
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+							return Yield(4, new WaitForSeconds(2f));
+						}
+						if (RandomRoll == 4)
+						{
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+							return Yield(6, new WaitForSeconds(2f));
+						}
+						if (RandomRoll == 5)
+						{
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+							Owner.StartCoroutine_Auto(Owner.one_shit());
+							return Yield(9, new WaitForSeconds(2f));
+						}
+						break;
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class HealthResetGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public HealthResetGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new HealthResetEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class HealthResetEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal PouController Owner;
+
+			public HealthResetEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("youare.wav"));
+						return Yield(3, new WaitForSeconds(2f));
+					case 3:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("stupid.wav"));
+						return Yield(4, new WaitForSeconds(2f));
+					case 4:
+						// An extra 3 s of silence sits between the insult and the "im sick" lines.
+						return Yield(5, new WaitForSeconds(3f));
+					case 5:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("im.wav"));
+						return Yield(6, new WaitForSeconds(2f));
+					case 6:
+						Owner.StartCoroutine_Auto(Owner.say_to_me("sick.wav"));
+						return Yield(7, new WaitForSeconds(2f));
+					case 7:
+						break;
+					default:
+						// health is zeroed and stored before any speech, so the reset holds even
+						// if the routine is stopped during the lines that follow.
+						Owner.health = 0;
+						Owner.hack_save();
+						PlayerPrefs.SetInt("health", Owner.health);
+						Owner.hack_save();
+						// op_Addition of an empty string and the int builds the label text, so the
+						// field shows 0.
+						GameObject.Find("GUI_Health").GetComponent<GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Owner.health);
+						Owner.StartCoroutine_Auto(Owner.say_to_me("ofuck.wav"));
+						return Yield(2, new WaitForSeconds(2f));
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class LevelUpGenerator : GenericGenerator<WaitForSeconds>
+	{
+		internal PouController Owner;
+
+		public LevelUpGenerator(PouController self_)
+		{
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new LevelUpEnumerator(Owner);
+		}
+
+		[Serializable]
+		internal sealed class LevelUpEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal PouController Owner;
+
+			public LevelUpEnumerator(PouController self_)
+			{
+				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						// time_carre_pou counts whole minutes of play; it is saved before
+						// time_play is cleared so the next start can count the following minute.
+						Owner.time_carre_pou = Owner.time_carre_pou + 1;
+						Owner.hack_save();
+						Owner.time_play = 0;
+						break;
+					default:
+						// time_play doubles as a lock: it is 1 during the 60 s wait, so a start in
+						// that time skips the counting and goes straight to the level check.
+						if (Owner.time_play == 0)
+						{
+							Owner.time_play = 1;
+							return Yield(2, new WaitForSeconds(60f));
+						}
+						break;
+				}
+				// The level rises at most once per calendar day: wczoraj holds the day-of-month of
+				// the last raise, and all four stats must be above 90.
+				if (Owner.TimeNow.Day != Owner.wczoraj && Owner.health > 90 && Owner.play > 90 && Owner.food > 90 && Owner.energy > 90)
+				{
+					Owner.wczoraj = Owner.TimeNow.Day;
+					// wczoraj is written to PlayerPrefs as well so the once-a-day limit survives a
+					// restart.
+					PlayerPrefs.SetInt("wczoraj", Owner.TimeNow.Day);
+					Owner.level = Owner.level + 1;
+					Owner.hack_save();
+					Owner.message = "+1 LEVEL";
+					// The volume scale is 1 divided by the source volume, so at volume 0.5 the
+					// bell plays at scale 2; a volume of 0 gives an infinite scale.
+					Owner.GetComponent<AudioSource>().PlayOneShot(Owner.bell, 1f / Owner.GetComponent<AudioSource>().volume);
+					Owner.Destroy_Sciana();
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class ControllerHitGenerator : GenericGenerator<WaitForSeconds>
+	{
+		/// <summary>
+		/// The hit is captured when the routine is created and handed to every enumerator this
+		/// generator makes.
+		/// </summary>
+		internal UnityEngine.ControllerColliderHit Hit;
+
+		internal PouController Owner;
+
+		public ControllerHitGenerator(UnityEngine.ControllerColliderHit hit, PouController self_)
+		{
+			Hit = hit;
+			Owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new ControllerHitEnumerator(Hit, Owner);
+		}
+
+		[Serializable]
+		internal sealed partial class ControllerHitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			/// <summary>
+			/// These fields keep values across the waits of the collision routine.
+			/// </summary>
+			internal int Step01;
+
+			internal int Step02;
+
+			internal int Step03;
+
+			internal int Step04;
+
+			internal int Step05;
+
+			internal int Step06;
+
+			internal int Step07;
+
+			internal float Distance;
+
+			internal Vector3 Origin;
+
+			internal float Radius;
+
+			internal Vector3 Direction;
+
+			internal ControllerColliderHit Hit;
+
+			internal PouController Owner;
+
+			public ControllerHitEnumerator(UnityEngine.ControllerColliderHit hit, PouController self_)
+			{
+				Hit = hit;
+				Owner = self_;
+			}
+		}
+	}
+}

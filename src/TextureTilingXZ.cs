@@ -1,0 +1,37 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class TextureTilingXZ : MonoBehaviour
+{
+	public float ScaleToTiles;
+
+	public TextureTilingXZ()
+	{
+		ScaleToTiles = 0.667f;
+	}
+
+	public virtual void Start()
+	{
+		float scaleX;
+		Vector2 tiling;
+		float scaleZ;
+		Vector2 tiling2;
+		// Z size drives the texture's V tiling, which suits flat horizontal objects such as
+		// floors.
+		scaleX = transform.lossyScale.x * ScaleToTiles;
+		// Read back each time so the other tiling component keeps its value.
+		tiling = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
+		tiling.x = scaleX;
+		GetComponent<UnityEngine.Renderer>().material.mainTextureScale = tiling;
+		scaleZ = transform.lossyScale.z * ScaleToTiles;
+		tiling2 = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
+		tiling2.y = scaleZ;
+		GetComponent<UnityEngine.Renderer>().material.mainTextureScale = tiling2;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
