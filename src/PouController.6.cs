@@ -8,7 +8,7 @@ using UnityEngine;
 		/// they test different language names, so only one can match. If the device language
 		/// matches none of them, every label keeps whatever value it held before this method ran.
 		/// </summary>
-		public override void Main() {		
+		public virtual void Main() {		
 // The query string is appended straight after this value, so the trailing ? must stay. Without it
 // the first parameter would run into the file name.
 addScoreUrl = "http://scores.example/pou3d/pou_addscore2.php?";  // be sure to add a ? to your url

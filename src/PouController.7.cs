@@ -11,92 +11,6 @@ public partial class PouController : MonoBehaviour
 	/// and up are resume points after a WaitForSeconds, and state 1 means finished.
 	/// </summary>
 	[Serializable]
-	internal sealed class IdleTalkGenerator : GenericGenerator<WaitForSeconds>
-	{
-		internal PouController Owner;
-
-		public IdleTalkGenerator(PouController self_)
-		{
-			Owner = self_;
-		}
-
-		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
-		{
-			return new IdleTalkEnumerator(Owner);
-		}
-
-		[Serializable]
-		internal sealed class IdleTalkEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
-		{
-			/// <summary>
-			/// These fields hold values kept between resumes of the idle-talk routine.
-			/// </summary>
-			internal DateTime SavedTime01;
-
-			internal DateTime SavedTime02;
-
-			internal DateTime SavedTime03;
-
-			internal DateTime SavedTime04;
-
-			internal DateTime SavedTime05;
-
-			internal DateTime SavedTime06;
-
-			internal DateTime SavedTime07;
-
-			internal DateTime SavedTime08;
-
-			internal DateTime SavedTime09;
-
-			internal DateTime SavedTime10;
-
-			internal DateTime SavedTime11;
-
-			internal DateTime SavedTime12;
-
-			internal DateTime SavedTime13;
-
-			internal DateTime SavedTime14;
-
-			internal DateTime SavedTime15;
-
-			internal DateTime SavedTime16;
-
-			internal DateTime SavedTime17;
-
-			internal DateTime SavedTime18;
-
-			internal DateTime SavedTime19;
-
-			internal DateTime SavedTime20;
-
-			internal DateTime SavedTime21;
-
-			internal DateTime SavedTime22;
-
-			internal DateTime SavedTime23;
-
-			internal DateTime SavedTime24;
-
-			internal DateTime SavedTime25;
-
-			internal float SpanSeconds;
-
-			internal float OffsetSeconds;
-
-			internal Vector3 TargetPosition;
-
-			internal PouController Owner;
-
-			public IdleTalkEnumerator(PouController self_)
-			{
-				Owner = self_;
-			}
-		}
-	}
-
-	[Serializable]
 	internal sealed class BuyMeSpeechGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal PouController Owner;
@@ -616,64 +530,67 @@ public partial class PouController : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// say_to_me's routine: it loads a word that learn_word recorded into the cache folder and,
+	/// once the WWW has finished, plays it on the pet's AudioSource the way PlayRandomSound does.
+	/// </summary>
 	[Serializable]
-	internal sealed partial class ControllerHitGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class LoadFileGenerator : GenericGenerator<WWW>
 	{
-		/// <summary>
-		/// The hit is captured when the routine is created and handed to every enumerator this
-		/// generator makes.
-		/// </summary>
-		internal UnityEngine.ControllerColliderHit Hit;
+		internal string FileName;
 
 		internal PouController Owner;
 
-		public ControllerHitGenerator(UnityEngine.ControllerColliderHit hit, PouController self_)
+		public LoadFileGenerator(string file, PouController self_)
 		{
-			Hit = hit;
+			FileName = file;
 			Owner = self_;
 		}
 
-		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
 		{
-			return new ControllerHitEnumerator(Hit, Owner);
+			return new LoadFileEnumerator(FileName, Owner);
 		}
 
 		[Serializable]
-		internal sealed partial class ControllerHitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class LoadFileEnumerator : GenericGeneratorEnumerator<WWW>, System.Collections.IEnumerator
 		{
-			/// <summary>
-			/// These fields keep values across the waits of the collision routine.
-			/// </summary>
-			internal int Step01;
+			internal string Music;
 
-			internal int Step02;
+			internal WWW Loader;
 
-			internal int Step03;
-
-			internal int Step04;
-
-			internal int Step05;
-
-			internal int Step06;
-
-			internal int Step07;
-
-			internal float Distance;
-
-			internal Vector3 Origin;
-
-			internal float Radius;
-
-			internal Vector3 Direction;
-
-			internal ControllerColliderHit Hit;
+			internal string FileName;
 
 			internal PouController Owner;
 
-			public ControllerHitEnumerator(UnityEngine.ControllerColliderHit hit, PouController self_)
+			public LoadFileEnumerator(string file, PouController self_)
 			{
-				Hit = hit;
+				FileName = file;
 				Owner = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						// The clip goes through the sound field and plays as a one-shot, so a word
+						// started while another is still playing sounds over it.
+						Owner.sound = Loader.audioClip;
+						Owner.GetComponent<AudioSource>().pitch = 1f;
+						Owner.GetComponent<AudioSource>().PlayOneShot(Owner.sound, 1f / Owner.GetComponent<AudioSource>().volume);
+						break;
+					default:
+						// The words live in temporaryCachePath under the names learn_word saved
+						// them with, e.g. "im.wav".
+						Music = "file://" + Application.temporaryCachePath + "/" + FileName;
+						Loader = new WWW(Music);
+						return Yield(2, Loader);
+				}
+				YieldDefault(1);
+				return false;
 			}
 		}
 	}

@@ -5,53 +5,6 @@ using System.Collections.Generic;
 
 public partial class PouController : MonoBehaviour{
 
-public IEnumerator speak(){
-
-		if(can_speak==true){
-			can_speak=false;
-			// The integer overload of Random.Range excludes its upper bound, so this picks 1, 2 or
-			// 3.
-			speak_random=UnityEngine.Random.Range(1, 4);
-			// one_speak stays false while a line plays, so calls made in the next two seconds say
-			// nothing.
-			if(one_speak==true){	
-				one_speak=false;
-				if(speak_random==1){	
-					StartCoroutine(say_to_me("im.wav"));
-					// say_to_me is started, not awaited, so this wait alone spaces the two words
-					// one second apart.
-					yield return new WaitForSeconds(1);			
-					StartCoroutine(say_to_me("hungry.wav"));
-					yield return new WaitForSeconds(1);
-					one_speak=true;
-				}
-				if(speak_random==2){	
-					StartCoroutine(say_to_me("youare.wav"));
-					yield return new WaitForSeconds(1);			
-					StartCoroutine(say_to_me("stupid.wav"));
-					yield return new WaitForSeconds(1);
-					one_speak=true;
-				}
-				if(speak_random==3){	
-					StartCoroutine(say_to_me("im.wav"));
-					yield return new WaitForSeconds(1);			
-					StartCoroutine(say_to_me("boring.wav"));
-					yield return new WaitForSeconds(1);
-					one_speak=true;
-				}
-				if(speak_random==1){	
-					StartCoroutine(say_to_me("im.wav"));
-					yield return new WaitForSeconds(1);			
-					StartCoroutine(say_to_me("sick.wav"));
-					yield return new WaitForSeconds(1);
-					one_speak=true;
-				}
-				can_speak=true;
-			}
-		}
-	yield return 0;	
-}
-
 public IEnumerator idle(){
 	// Time_Play_Game starts on every call, even when the guarded refresh below is skipped.
 	StartCoroutine(Time_Play_Game());

@@ -3,6 +3,138 @@ using System.Collections;
 
 public partial class PouController : MonoBehaviour
 {
+	// Fields shared by every PouController piece. Scene references are filled in by the scene, as
+	// the inspector would; guards that a routine tests before it runs start open (true, or 0 for
+	// the int guards).
+
+	// Labels. Main() overwrites them per device language; these English words stand where no
+	// language block matches.
+	public string AGE = "AGE: ", BAD = "BAD", BORING = "BORING", BURGER = "BURGER", CANT_SPEAK = "CAN'T\nSPEAK";
+	public string CHOCOLATE = "CHOCOLATE", CILIA = "CILIA", CLEAR = "CLEAR", CLOSE = "CLOSE", CLOSE_PION = "C\nL\nO\nS\nE";
+	public string CYLINDER = "CYLINDER", DOWNLOAD_FULL = "DOWNLOAD FULL VERSION", EGG = "EGG", ENERGY = "ENERGY", FOOD = "FOOD";
+	public string FUN = "FUN", GLASSES = "GLASSES", GOAL = "GOAL: ", GOOD = "GOOD", HEALTH = "HEALTH", HUNGRY = "HUNGRY", IM = "I'M";
+	public string INTERNET_NEED = "INTERNET NEEDED", I_NEED = "I NEED", LEARN_WORD = "LEARN\nWORD", MONEY = "MONEY";
+	public string MONOCLE = "MONOCLE", MUSTACHE = "MUSTACHE", NAME_ME = "NAME ME", NAME_TRANSLATE = "NAME", NO = "NO";
+	public string ONLY_ONCE_DAY = "ONLY ONCE A DAY", O_FUCK = "OH\nFUCK!", PASSWORD = "PASSWORD", PINK_GLASSES = "PINK\nGLASSES";
+	public string POOR = "POOR", PRRR = "PRRR\n(FART)", REPLAY = "REPLAY", SANDWICH = "SANDWICH", SICK = "SICK", SLEEPY = "SLEEPY";
+	public string SPEAK_INFO = "TOUCH A WORD AND SAY IT", SPEAK_NOW = "SPEAK\nNOW", STATS = "STATS", STUPID = "STUPID";
+	public string SZAFA_PUSTA = "WARDROBE\nEMPTY", YOU_ARE = "YOU ARE", buy = "BUY", bad_reply = "BAD REPLY: ";
+	public string coin_found = "COINS FOUND: ", game_starts = "GAME STARTS: ", good_reply = "GOOD REPLY: ";
+	public string last_visit = "LAST VISIT:\n", mole_found = "MOLES FOUND: ", playing_time = "PLAYING TIME: ";
+	public string scores_text = "SCORES", shit_clear = "SHIT CLEAR: ";
+
+	// Other strings. OnGUI tests message == "", so it starts empty.
+	public string Android_ID, device, LANGUAGE, addScoreUrl, highscoreUrl, menu_secret, menu_secret_kind;
+	public string pou_name, pou_email, pou_password, pstrFilename, serwer;
+	public string message = "";
+
+	// Scene references.
+	public GUIStyle Butt_Black, Butt_Black2, Butt_Blue, Butt_Green, Butt_Red, Butt_Violet;
+	public Font Font9, Font12, Font18, Font24, Font30, Font38;
+	public GameObject Brzuch, Cooler, FPS, FPS2, GUI_Health2, SoapBubbles, Termometr, Zzz, leftEye, rightEye, tongue, poul_save;
+	public GameObject Pointlight1, Pointlight2, Pointlight3, Pointlight4, Pointlight5, Pointlight6, Pointlight7, Pointlight8;
+	public GameObject Pointlight9, Pointlight10, Pointlight11, Pointlight12, Pointlight13, Pointlight14, Pointlight15;
+	public Transform ball, ball2, petTransform, objectToSpawn, PlaceSpawn;
+	public GUITexture GUI_Food, GUI_Health, GUI_Energy, GUI_Pou;
+	public Texture tv1, tv2, tv3, tv4;
+	public AudioClip basket_sound, bell, cash_register, gold, gwizdek_sound, wow;
+	public AudioClip music_drumbas, music_electro, music_rap, music_rock, music_vocal, sound;
+	public GoogleMobileAdsDemoScript admob;
+	public WWW hs_get, internet_test;
+	public System.IO.FileStream fileStream;
+
+	// Time.
+	public System.DateTime TimeInstall, TimeNow, TimeStop;
+	public System.TimeSpan durationInstall, durationSleepApp;
+
+	public float ScrollOffset, demo_y, wait_collision, distance_ball;
+
+	// Stats, counters and state. pintHeaderSize is the WAV header WriteHeader fills in, and
+	// pintOutputRate the rate learn_word records at.
+	public int money = 100, jump_place = 1, ball_kick = 20, main_menu = 1;
+	public int pintHeaderSize = 44, pintOutputRate = 44100;
+	public int energy, food, health, play, level, shit, find_coin, krecik_found, goal_scores, game_run, time_carre_pou;
+	public int health10, health25, health50, fridge_burger, fridge_chocolate, fridge_egg, fridge_pizza, fridge_sandwich;
+	public int foodlost, healthlost, playlost, energylost, wczoraj, wczoraj_magic_box, time_play;
+	public int a, b, x0, x1, x2, x3, matma1, matma2, bad_answer, good_answer;
+	public int buy1, buy2, buy3, buy4, buy5, buy6, buy7, buy8, buy9, buy10;
+	public int cam, one_cam, demo, internet, menu_buy_me, one_getscores, one_say_buy_me, puniam, say_word, scrool_on, speak_random;
+	public int I_buy_czapka, I_buy_czapka2, I_buy_czapka3, I_buy_czapka4, I_buy_czapka5, I_buy_czapka6, I_buy_czapka7;
+	public int I_buy_czapka8, I_buy_czapka9, I_buy_czapka10, I_buy_okular, I_buy_okulary, I_buy_okularyR, I_buy_rzesy, I_buy_wasik;
+	public int I_have_czapka, I_have_czapka2, I_have_czapka3, I_have_czapka4, I_have_czapka5, I_have_czapka6, I_have_czapka7;
+	public int I_have_czapka8, I_have_czapka9, I_have_czapka10, I_have_okular, I_have_okulary, I_have_okularyR, I_have_rzesy, I_have_wasik;
+
+	// Guards, open at start.
+	public bool can_quit = true, mic_on = true, wlacznik_on = true, oko_mruga = true, play_one = true, energy_one = true;
+	public bool one_adds = true, one_idle = true, one_message = true, one_on_controller_Hit = true, one_play_sound = true;
+	public bool one_random = true, one_say_what_feel = true, one_sound_on = true, one_speak = true, one_tv = true, one_vibr = true;
+	public bool oneSayFart = true, oneSayNo = true, oneSayPoor = true;
+	public bool can_speak, can_speak_now = true, go_jump_place, learn_on, pbooOutput, sleep_now, vibrating;
+
+	// Menu flags, set while the pet touches the matching object.
+	public bool menu_flappy, menu_fridge, menu_game, menu_health, menu_hifi, menu_matma, menu_name, menu_potaty_vs_shit;
+	public bool menu_red_button, menu_school, menu_shit, menu_shop, menu_szafa, menu_tv, menu_wlacznik;
+	public bool menu_shop_burger, menu_shop_chocolate, menu_shop_egg, menu_shop_health10, menu_shop_health25, menu_shop_health50;
+	public bool menu_shop_pizza, menu_shop_sandwich, menu_shop_czapka, menu_shop_czapka2, menu_shop_czapka3, menu_shop_czapka4;
+	public bool menu_shop_czapka5, menu_shop_czapka6, menu_shop_czapka7, menu_shop_czapka8, menu_shop_czapka9, menu_shop_czapka10;
+	public bool menu_shop_okular, menu_shop_okulary, menu_shop_okularyR, menu_shop_rzesy, menu_shop_wasik;
+
+	/// <summary>
+	/// Clamps the four needs at 0 and saves every stat and counter to PlayerPrefs under its own
+	/// name, then resizes the belly and redraws the labels and bars.
+	/// </summary>
+	public virtual void hack_save()
+    {
+        if (food < 0) food = 0;
+        if (health < 0) health = 0;
+        if (play < 0) play = 0;
+        if (energy < 0) energy = 0;
+        PlayerPrefs.SetInt("food", food);
+        PlayerPrefs.SetInt("health", health);
+        PlayerPrefs.SetInt("play", play);
+        PlayerPrefs.SetInt("money", money);
+        PlayerPrefs.SetInt("energy", energy);
+        PlayerPrefs.SetInt("fridge_chocolate", fridge_chocolate);
+        PlayerPrefs.SetInt("fridge_pizza", fridge_pizza);
+        PlayerPrefs.SetInt("fridge_sandwich", fridge_sandwich);
+        PlayerPrefs.SetInt("fridge_burger", fridge_burger);
+        PlayerPrefs.SetInt("fridge_egg", fridge_egg);
+        PlayerPrefs.SetInt("health50", health50);
+        PlayerPrefs.SetInt("health25", health25);
+        PlayerPrefs.SetInt("health10", health10);
+        PlayerPrefs.SetInt("bad_answer", bad_answer);
+        PlayerPrefs.SetInt("good_answer", good_answer);
+        PlayerPrefs.SetInt("level", level);
+        PlayerPrefs.SetInt("goal_scores", goal_scores);
+        PlayerPrefs.SetInt("shit", shit);
+        PlayerPrefs.SetInt("find_coin", find_coin);
+        PlayerPrefs.SetInt("krecik_found", krecik_found);
+        PlayerPrefs.SetInt("time_carre_pou", time_carre_pou);
+        // Pou_fat_overclock calls hack_save again only after it has clamped a stat, so that
+        // second call finds nothing to clamp and the chain stops there.
+        Pou_fat_overclock();
+        GUI_Refresh();
+    }
+
+	/// <summary>
+	/// Called on a level-up. The walls (sciana) that stop the pet are tagged need_level_1, _2, _3,
+	/// _5 and _8; every wall whose level is at or below the current level is destroyed, and the
+	/// walls for higher levels stay.
+	/// </summary>
+	public virtual void Destroy_Sciana()
+    {
+        int[] wall_levels = { 1, 2, 3, 5, 8 };
+        foreach (int wall_level in wall_levels)
+        {
+            if (wall_level <= level)
+            {
+                // Destroy takes effect at the end of the frame, so each tag is looked up once and
+                // every wall found is destroyed, rather than looking walls up one at a time.
+                foreach (GameObject sciana in GameObject.FindGameObjectsWithTag("need_level_" + wall_level))
+                    Destroy(sciana);
+            }
+        }
+    }
 
 	/// <summary>
 	/// Rewrites every counter label and resizes the four need bars from the current field values.
@@ -364,9 +496,9 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
                         wczoraj_magic_box = TimeNow.Day;
                         PlayerPrefs.SetInt("wczoraj_magic_box", TimeNow.Day);
                         UnityEngine.MonoBehaviour.Destroy(hit.gameObject);
-                        // The int Random.Range excludes the maximum, so this yields 1 to 5. Each
+                        // The int Random.Range excludes the maximum, so this yields 1 to 6. Each
                         // reward range below is exclusive at the top in the same way.
-                        var random_magic_box = Random.Range(1, 6);
+                        var random_magic_box = Random.Range(1, 7);
                         if (random_magic_box == 1)
                         {
                             var random_money = Random.Range(20, 100);

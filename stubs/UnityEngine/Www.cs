@@ -1,0 +1,92 @@
+// Stand-in for the Unity engine: WWW, a download over real HTTP (through HttpClient, pointed at
+// this machine by the WWW_PROXY setting so the game's fixed URLs stay as written) or from disk.
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+	public class WWW : IDisposable
+	{
+		internal static string proxy = Environment.GetEnvironmentVariable("WWW_PROXY");
+		private static HttpClient client = MakeClient();
+		private readonly Task<byte[]> task;
+		private string failure;
+
+		public string url { get; private set; }
+
+		public WWW(string url)
+		{
+			this.url = url;
+			task = Fetch(url);
+		}
+
+		internal static void SetProxy(string address) { proxy = address; client = MakeClient(); }
+
+		private static HttpClient MakeClient()
+		{
+			HttpClientHandler handler = new HttpClientHandler();
+			if (!string.IsNullOrEmpty(proxy))
+			{
+				handler.Proxy = new WebProxy("http://" + proxy);
+				handler.UseProxy = true;
+			}
+			return new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
+		}
+
+		private async Task<byte[]> Fetch(string address)
+		{
+			try
+			{
+				if (address == null) throw new ArgumentException("no url");
+				if (address.StartsWith("file://")) return await File.ReadAllBytesAsync(address.Substring(7));
+				using (HttpResponseMessage response = await client.GetAsync(address))
+				{
+					if (!response.IsSuccessStatusCode) failure = (int)response.StatusCode + " " + response.ReasonPhrase;
+					return await response.Content.ReadAsByteArrayAsync();
+				}
+			}
+			catch (Exception ex)
+			{
+				failure = ex.InnerException != null ? ex.InnerException.Message : ex.Message;
+				return new byte[0];
+			}
+		}
+
+		public bool isDone { get { return task.IsCompleted; } }
+
+		/// <summary>The game's clock does not run on while a request is out: a coroutine waiting for it resumes in the next frame.</summary>
+		internal bool WaitDone() { task.Wait(); return true; }
+		public byte[] bytes { get { return task.Result; } }
+		public string text { get { return Encoding.UTF8.GetString(bytes); } }
+		public string error { get { task.Wait(); return failure; } }
+
+		/// <summary>The downloaded WAV file as a clip.</summary>
+		public AudioClip audioClip
+		{
+			get
+			{
+				byte[] wav = bytes;
+				AudioClip clip = new AudioClip { name = Path.GetFileNameWithoutExtension(url) };
+				if (wav.Length < 44) { clip.data = new float[0]; return clip; }
+				clip.channels = BitConverter.ToInt16(wav, 22);
+				clip.frequency = BitConverter.ToInt32(wav, 24);
+				int count = (wav.Length - 44) / 2;
+				clip.data = new float[count];
+				for (int i = 0; i < count; i++) clip.data[i] = BitConverter.ToInt16(wav, 44 + 2 * i) / 32768f;
+				return clip;
+			}
+		}
+
+		/// <summary>Form encoding, as Unity escapes: space as +, the rest as %XX.</summary>
+		public static string EscapeURL(string s)
+		{
+			return s == null ? "" : WebUtility.UrlEncode(s);
+		}
+
+		public void Dispose() { }
+	}
+}
