@@ -1,4 +1,4 @@
-// The player: scene 1, the pet's room (PouController on POU and everything it finds).
+// The player: scene 1, the pet's room: POU with PouController and every object it finds or uses.
 using UnityEngine;
 
 namespace Player
@@ -7,6 +7,17 @@ namespace Player
 	{
 		private static void Room()
 		{
+			RoomPet();
+			RoomExtras();
+		}
+
+		private static void RoomPet()
+		{
+			GameObject pou = Make("POU", 2, 0, 3, "pou");
+			pou.With<AudioSource>().clip = Clip("pou_sound");
+			GameObject ball = Make("Ball", 2, 0.5f, 5, "Basketball");
+			ball.With<Rigidbody>().useGravity = false;
+			ball.With<AudioSource>();
 		}
 	}
 }
