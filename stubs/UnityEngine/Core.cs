@@ -101,6 +101,7 @@ namespace UnityEngine
 			{
 				Component target = c is Transform ? copy.transform : copy.AddComponent(c.GetType());
 				Engine.CopyFields(c, target);
+				if (target is Renderer r) r.material = r.material.Copy();
 			}
 			return copy;
 		}

@@ -100,6 +100,7 @@ namespace UnityEngine
 		public Vector2 mainTextureScale = Vector2.one;
 		public Material() { }
 		public Material(string name) { this.name = name; }
+		internal Material Copy() { return (Material)MemberwiseClone(); }
 	}
 
 	public class GUIText : Behaviour
