@@ -14,6 +14,8 @@ namespace Player
 			if (string.IsNullOrEmpty(data)) data = Path.Combine(Directory.GetCurrentDirectory(), "player-data");
 			string size = Environment.GetEnvironmentVariable("PLAYER_SCREEN");
 			if (!string.IsNullOrEmpty(size)) Engine.SetScreen(int.Parse(size.Split('x')[0]), int.Parse(size.Split('x')[1]));
+			string cpus = Environment.GetEnvironmentVariable("PLAYER_CPUS");
+			if (!string.IsNullOrEmpty(cpus)) Engine.ProcessorCount = int.Parse(cpus);
 			Session session = new Session(args.Length > 0 ? args[0] : "0", data);
 			foreach (string line in session.Do("")) Console.WriteLine(line);
 			string command;
