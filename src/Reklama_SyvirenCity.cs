@@ -40,7 +40,8 @@ public class Reklama_SyvirenCity : MonoBehaviour
 		}
 		
 		if (internet == 1) {
-			
+			StartCoroutine(OpenGooglePlay());
+			StartCoroutine(OpenIntersitial());
 		}
 		
 	}

@@ -469,10 +469,12 @@ public class Reklama_Zdalna : MonoBehaviour
         Intersitial();
     }
     /// <summary>
-    /// Ad display hook called by the scheduler above. The body is empty, so the slots currently
-    /// show nothing.
+    /// Ad display hook called by the scheduler above: shows an interstitial through the ad script
+    /// on this object.
     /// </summary>
     public void Intersitial(){
-        
+        GoogleMobileAdsDemoScript admob = gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript)) as GoogleMobileAdsDemoScript;
+        admob.RequestInterstitial();
+        admob.ShowInterstitial();
     }
 }

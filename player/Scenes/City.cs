@@ -7,6 +7,9 @@ namespace Player
 	{
 		private static void City()
 		{
+			GameObject ads = Make("Reklama");
+			ads.With<GoogleMobileAdsDemoScript>();
+			ads.With<Reklama_SyvirenCity>();
 		}
 	}
 }
