@@ -170,7 +170,7 @@ if (TimeLastRun == showtime){
 } else {
 		
 HighScores = 0;
-PlayerPrefs.SetInt("HighScoresMinion",0);
+PlayerPrefs.SetInt("HighScores",0);
 }
 	
 		

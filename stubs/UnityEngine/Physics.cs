@@ -14,11 +14,11 @@ namespace UnityEngine
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
 
-		/// <summary>Changes velocity as Unity's force modes do over one physics step.</summary>
+		/// <summary>Changes velocity as Unity's force modes do over one physics step (a fixed step: timeScale does not shrink it).</summary>
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
 			if (isKinematic) return;
-			float step = Time.deltaTime > 0 ? Time.deltaTime : Engine.FrameStep;
+			float step = Engine.FrameStep;
 			switch (mode)
 			{
 				case ForceMode.VelocityChange: velocity += force; break;
