@@ -7,7 +7,7 @@ namespace Player
 	{
 		private static void Flappy()
 		{
-			GameObject minion = Make("Minion", 0, 3, 0, "Player");
+			GameObject minion = Make("Minion", 0, 3, 0);
 			minion.With<Rigidbody>().mass = 5;
 			minion.With<AudioSource>().clip = Clip("music");
 			minion.With<GoogleMobileAdsDemoScript>();
