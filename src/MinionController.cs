@@ -357,7 +357,7 @@ yield return new WaitForSeconds (8);
 	
 	
 public virtual void color_minion(float r, float g, float b){
-		
+		GameObject.Find("Brzuch1").GetComponent<Renderer>().material.color = new Color(r, g, b);
 }
 	
 	

@@ -32,6 +32,10 @@ namespace Game.Tests
 			PlayerPrefs.SetString("my_name", "Bob");
 			Play.Start(Scene, data);
 			Assert.Equal((9, "02/02/2020", "Bob"), (Minion().HighScores, Minion().TimeInstall, Minion().my_name));
+			Assert.Equal(new Color(0.851f, 0.722f, 0.316f), Play.Script<Renderer>("Brzuch1").material.color);
+			PlayerPrefs.SetString("color_minion", "violet");
+			Play.Start(Scene, data);
+			Assert.Equal(new Color(0.828f, 0.628f, 0.96f), Play.Script<Renderer>("Brzuch1").material.color);
 
 			// A new day resets the best; one processor: no light, no sounds, the banner at game over.
 			PlayerPrefs.SetString("TimeLastRun", "01/01/2020");

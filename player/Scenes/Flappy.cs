@@ -11,6 +11,7 @@ namespace Player
 			minion.With<Rigidbody>().mass = 5;
 			minion.With<AudioSource>().clip = Clip("music");
 			minion.With<GoogleMobileAdsDemoScript>();
+			Make("Brzuch1", 0, 3, 0).With<Renderer>();
 			MinionController m = minion.With<MinionController>();
 			m.Game = "Menu";
 			m.jump_sound = Clip("jump");
