@@ -9,7 +9,7 @@ namespace Player
 	public static partial class Scenes
 	{
 		/// <summary>The name of the object that the hit, trigger and collide commands move, per scene.</summary>
-		private static readonly string[] playerObjects = { "POU", "Minion" };
+		private static readonly string[] playerObjects = { "POU", "Minion", "Pou" };
 
 		public static void Register()
 		{

@@ -623,7 +623,7 @@ public class PouPetController : MonoBehaviour
 				StartCoroutine_Auto(play_sound(fart_en, 1));
 			}
 		}
-		if (LANGUAGE == "English")
+		if (LANGUAGE_speak == "English")
 		{
 			if (file == "wow.wav")
 			{
@@ -1784,6 +1784,28 @@ public class PouPetController : MonoBehaviour
 
 	public virtual void Pora_dnia()
 	{
+		Wlacznik_on();
+		int hour = DateTime.Now.Hour;
+		if (hour >= 22 || hour <= 5)
+		{
+			RenderSettings.skybox = Noc1_skybox;
+		}
+		else if (hour <= 9)
+		{
+			RenderSettings.skybox = Poranek_skybox;
+		}
+		else if (hour <= 13)
+		{
+			RenderSettings.skybox = Dzien1_skybox;
+		}
+		else if (hour <= 17)
+		{
+			RenderSettings.skybox = Dzien2_skybox;
+		}
+		else
+		{
+			RenderSettings.skybox = Wieczor_skybox;
+		}
 	}
 
 	public virtual IEnumerator Fart()
