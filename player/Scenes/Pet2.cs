@@ -42,11 +42,10 @@ namespace Player
 			Make("Jezyk", 28, 0.5f).transform.localScale = new Vector3(0.1f, 0.02f, 0.1f);
 			GameObject shit = Engine.Prefab("Shit-Body");
 			shit.tag = "shit";
-			shit.With<Renderer>();
 			pet.objectToSpawn = shit.transform;
 
 			// The ball floats (no floor here); it is kicked when the pet touches anything within 1.35.
-			GameObject ball = Make("Ball", 44, 0, 0.5f, "Basketball");
+			GameObject ball = Make("Ball", 44, 0, 0.5f);
 			ball.With<Rigidbody>().useGravity = false;
 			ball.With<AudioSource>();
 			pet.ball = ball.transform;
