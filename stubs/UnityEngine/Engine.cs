@@ -18,6 +18,7 @@ namespace UnityEngine
 		private static readonly Dictionary<int, string> sceneNames = new Dictionary<int, string>();
 		private static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		private static string levelToLoad;
+		private static bool quitting;
 
 		/// <summary>What the game did, one line each: "log: …", "sound: …", "url: …", "level: …", "ad: …", "vibrate", "quit".</summary>
 		public static readonly List<string> Log = new List<string>();
@@ -35,7 +36,7 @@ namespace UnityEngine
 		{
 			objects.Clear(); coroutines.Clear(); toDestroy.Clear(); Log.Clear();
 			FrameCount = 0; Time.time = 0; Time.timeScale = 1; Time.deltaTime = 0;
-			QuitRequested = false; levelToLoad = null; LoadedScene = null; Keyboard = null;
+			QuitRequested = quitting = false; levelToLoad = null; LoadedScene = null; Keyboard = null;
 			GUI.Reset(); Input.Reset(); AudioSource.playing.Clear(); RenderSettings.skybox = null;
 		}
 
@@ -102,11 +103,13 @@ namespace UnityEngine
 		public static void Run(float seconds)
 		{
 			int frames = Math.Max(1, (int)Math.Round(seconds / FrameStep));
-			for (int i = 0; i < frames && !QuitRequested; i++) Frame();
+			for (int i = 0; i < frames; i++) Frame();
 		}
 
+		/// <summary>One frame; a quit takes effect when the frame it was asked in ends (a quit asked while a scene loads, at the end of the next).</summary>
 		public static void Frame()
 		{
+			if (QuitRequested) return;
 			FrameCount++;
 			Time.deltaTime = FrameStep * Time.timeScale;
 			Time.time += Time.deltaTime;
@@ -122,6 +125,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour m in Scripts()) if (m.enabled && m.started) Send(m, "OnGUI");
 			GUI.EndPass();
 			DestroyQueued();
+			if (quitting) { QuitRequested = true; return; }
 			if (levelToLoad != null)
 			{
 				string level = levelToLoad;
@@ -164,7 +168,7 @@ namespace UnityEngine
 
 		internal static void LoadLevel(string level) { levelToLoad = level; Log.Add("level: " + level); }
 
-		internal static void Quit() { QuitRequested = true; Log.Add("quit"); }
+		internal static void Quit() { quitting = true; Log.Add("quit"); }
 
 		internal static void QueueDestroy(Object o) { if (o != null && !toDestroy.Contains(o)) toDestroy.Add(o); }
 
