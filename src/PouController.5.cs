@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 
 public partial class PouController : MonoBehaviour
 {
-	public virtual void Adds_Show_Sometimes() {}
+	public virtual void Adds_Show_Sometimes() { StartCoroutine(Adds()); }
 	public virtual void Adds_Hide_Sometimes() {}
 	public virtual System.Collections.IEnumerator tv_watch() {
 		if (one_tv == true) {

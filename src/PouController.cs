@@ -80,6 +80,48 @@ public partial class PouController : MonoBehaviour
 	public bool menu_shop_okular, menu_shop_okulary, menu_shop_okularyR, menu_shop_rzesy, menu_shop_wasik;
 
 	/// <summary>
+	/// Runs after Main. Sets the device and time fields, reads back what this class saves (a key
+	/// that PlayerPrefs lacks leaves its field as it is), takes down the walls of the saved level,
+	/// counts the run, shows the HUD, and starts the internet and voice checks. Once the internet is found, the profile the server holds for
+	/// this device comes back (testCoins) and then this one is sent.
+	/// </summary>
+	public virtual IEnumerator Start()
+    {
+        Android_ID = SystemInfo.deviceUniqueIdentifier;
+        device = SystemInfo.deviceModel;
+        LANGUAGE = Application.systemLanguage.ToString();
+        TimeNow = System.DateTime.Now;
+        if (!PlayerPrefs.HasKey("TimeInstall")) PlayerPrefs.SetString("TimeInstall", TimeNow.ToString());
+        TimeInstall = System.DateTime.Parse(PlayerPrefs.GetString("TimeInstall"));
+        durationInstall = TimeNow - TimeInstall;
+        if (PlayerPrefs.HasKey("TimeStop")) { TimeStop = System.DateTime.Parse(PlayerPrefs.GetString("TimeStop")); durationSleepApp = TimeNow - TimeStop; }
+        food = PlayerPrefs.GetInt("food", food); health = PlayerPrefs.GetInt("health", health); play = PlayerPrefs.GetInt("play", play); money = PlayerPrefs.GetInt("money", money); energy = PlayerPrefs.GetInt("energy", energy);
+        fridge_chocolate = PlayerPrefs.GetInt("fridge_chocolate", fridge_chocolate); fridge_pizza = PlayerPrefs.GetInt("fridge_pizza", fridge_pizza); fridge_sandwich = PlayerPrefs.GetInt("fridge_sandwich", fridge_sandwich); fridge_burger = PlayerPrefs.GetInt("fridge_burger", fridge_burger); fridge_egg = PlayerPrefs.GetInt("fridge_egg", fridge_egg);
+        health50 = PlayerPrefs.GetInt("health50", health50); health25 = PlayerPrefs.GetInt("health25", health25); health10 = PlayerPrefs.GetInt("health10", health10); bad_answer = PlayerPrefs.GetInt("bad_answer", bad_answer); good_answer = PlayerPrefs.GetInt("good_answer", good_answer); level = PlayerPrefs.GetInt("level", level);
+        goal_scores = PlayerPrefs.GetInt("goal_scores", goal_scores); shit = PlayerPrefs.GetInt("shit", shit); find_coin = PlayerPrefs.GetInt("find_coin", find_coin); krecik_found = PlayerPrefs.GetInt("krecik_found", krecik_found); time_carre_pou = PlayerPrefs.GetInt("time_carre_pou", time_carre_pou);
+        I_buy_czapka = PlayerPrefs.GetInt("I_buy_czapka", I_buy_czapka); I_buy_czapka2 = PlayerPrefs.GetInt("I_buy_czapka2", I_buy_czapka2); I_buy_czapka3 = PlayerPrefs.GetInt("I_buy_czapka3", I_buy_czapka3); I_buy_czapka4 = PlayerPrefs.GetInt("I_buy_czapka4", I_buy_czapka4); I_buy_czapka5 = PlayerPrefs.GetInt("I_buy_czapka5", I_buy_czapka5);
+        I_buy_czapka6 = PlayerPrefs.GetInt("I_buy_czapka6", I_buy_czapka6); I_buy_czapka7 = PlayerPrefs.GetInt("I_buy_czapka7", I_buy_czapka7); I_buy_czapka8 = PlayerPrefs.GetInt("I_buy_czapka8", I_buy_czapka8); I_buy_czapka9 = PlayerPrefs.GetInt("I_buy_czapka9", I_buy_czapka9); I_buy_czapka10 = PlayerPrefs.GetInt("I_buy_czapka10", I_buy_czapka10);
+        I_buy_okular = PlayerPrefs.GetInt("I_buy_okular", I_buy_okular); I_buy_okulary = PlayerPrefs.GetInt("I_buy_okulary", I_buy_okulary); I_buy_okularyR = PlayerPrefs.GetInt("I_buy_okularyR", I_buy_okularyR); I_buy_rzesy = PlayerPrefs.GetInt("I_buy_rzesy", I_buy_rzesy); I_buy_wasik = PlayerPrefs.GetInt("I_buy_wasik", I_buy_wasik);
+        I_have_czapka = PlayerPrefs.GetInt("I_have_czapka", I_have_czapka); I_have_czapka2 = PlayerPrefs.GetInt("I_have_czapka2", I_have_czapka2); I_have_czapka3 = PlayerPrefs.GetInt("I_have_czapka3", I_have_czapka3); I_have_czapka4 = PlayerPrefs.GetInt("I_have_czapka4", I_have_czapka4); I_have_czapka5 = PlayerPrefs.GetInt("I_have_czapka5", I_have_czapka5);
+        I_have_czapka6 = PlayerPrefs.GetInt("I_have_czapka6", I_have_czapka6); I_have_czapka7 = PlayerPrefs.GetInt("I_have_czapka7", I_have_czapka7); I_have_czapka8 = PlayerPrefs.GetInt("I_have_czapka8", I_have_czapka8); I_have_czapka9 = PlayerPrefs.GetInt("I_have_czapka9", I_have_czapka9); I_have_czapka10 = PlayerPrefs.GetInt("I_have_czapka10", I_have_czapka10);
+        I_have_okular = PlayerPrefs.GetInt("I_have_okular", I_have_okular); I_have_okulary = PlayerPrefs.GetInt("I_have_okulary", I_have_okulary); I_have_okularyR = PlayerPrefs.GetInt("I_have_okularyR", I_have_okularyR); I_have_rzesy = PlayerPrefs.GetInt("I_have_rzesy", I_have_rzesy); I_have_wasik = PlayerPrefs.GetInt("I_have_wasik", I_have_wasik);
+        pou_name = PlayerPrefs.GetString("pou_name", pou_name); pou_email = PlayerPrefs.GetString("pou_email", pou_email); pou_password = PlayerPrefs.GetString("pou_password", pou_password);
+        wczoraj = PlayerPrefs.GetInt("wczoraj", wczoraj); wczoraj_magic_box = PlayerPrefs.GetInt("wczoraj_magic_box", wczoraj_magic_box); puniam = PlayerPrefs.GetInt("puniam", puniam); demo = PlayerPrefs.GetInt("demo", demo);
+        petTransform.transform.position = new Vector3(PlayerPrefs.GetFloat("Pou_x", petTransform.transform.position.x), PlayerPrefs.GetFloat("Pou_y", petTransform.transform.position.y), PlayerPrefs.GetFloat("Pou_z", petTransform.transform.position.z));
+        Destroy_Sciana();
+        game_run = PlayerPrefs.GetInt("game_run") + 1;
+        PlayerPrefs.SetInt("game_run", game_run);
+        GUI_Refresh();
+        StartCoroutine(check_can_say());
+        yield return StartCoroutine(Internet_connection());
+        if (internet == 1)
+        {
+            yield return StartCoroutine(testCoins());
+            StartCoroutine(postScore(pou_name, pou_email, pou_password));
+        }
+    }
+
+	/// <summary>
 	/// Clamps the four needs at 0 and saves every stat and counter to PlayerPrefs under its own
 	/// name, then resizes the belly and redraws the labels and bars.
 	/// </summary>

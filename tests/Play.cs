@@ -21,9 +21,9 @@ namespace Game.Tests
 		}
 
 		/// <summary>Starts a scene offline (WWW goes to a closed port on this machine) on a data folder.</summary>
-		public static Session Start(string scene, string data = null, int seed = 1)
+		public static Session Start(string scene, string data = null, int seed = 1, string proxy = null)
 		{
-			Engine.WwwProxy = "127.0.0.1:9";
+			Engine.WwwProxy = proxy ?? "127.0.0.1:9";
 			Engine.Seed(seed);
 			Engine.SetScreen(800, 480);
 			Engine.ProcessorCount = 2;

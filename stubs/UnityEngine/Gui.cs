@@ -21,6 +21,7 @@ namespace UnityEngine
 		internal static int clickAt = -1;
 		private static int clickNow = -1;
 		private static string clickText;
+		private static Rect clickPosition;
 		internal static readonly Dictionary<int, string> typed = new Dictionary<int, string>();
 		private static Dictionary<int, string> typedNow = new Dictionary<int, string>();
 		public static Color color = Color.white;
@@ -36,6 +37,7 @@ namespace UnityEngine
 			pass = new List<GuiControl>();
 			clickNow = clickAt;
 			clickText = clickAt >= 0 ? LastPass[clickAt].Text : null;
+			clickPosition = clickAt >= 0 ? LastPass[clickAt].Position : default(Rect);
 			clickAt = -1;
 			typedNow = new Dictionary<int, string>(typed);
 			typed.Clear();
@@ -52,7 +54,11 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			int index = Add("Button", text, position);
-			return index == clickNow && text == clickText;
+			// The clicked button is its number in the last pass, or (when a control before it came or
+			// went since) the first one with its text at its place, as a click lands on a place.
+			if (clickText == null || text != clickText || index != clickNow && !position.Equals(clickPosition)) return false;
+			clickText = null;
+			return true;
 		}
 
 		public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }

@@ -10,6 +10,7 @@ namespace UnityEngine
 		public bool useGravity = true;
 		public Vector3 velocity;
 		public float mass = 1;
+		public float drag; // slows the body each step, as Unity's drag does
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(float x, float y, float z, ForceMode mode) { AddForce(new Vector3(x, y, z), mode); }
@@ -41,6 +42,7 @@ namespace UnityEngine
 				{
 					if (body.isKinematic || body.destroyed) continue;
 					if (body.useGravity) body.velocity += gravity * Time.deltaTime;
+					body.velocity *= System.Math.Max(0, 1 - body.drag * Time.deltaTime);
 					body.transform.position += body.velocity * Time.deltaTime;
 				}
 		}
