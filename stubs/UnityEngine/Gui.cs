@@ -54,9 +54,10 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			int index = Add("Button", text, position);
-			// The clicked button is its number in the last pass, or (when a control before it came or
-			// went since) the first one with its text at its place, as a click lands on a place.
-			if (clickText == null || text != clickText || index != clickNow && !position.Equals(clickPosition)) return false;
+			// A click lands on a place: the clicked button keeps its number and its text or place, or
+			// (when a control before it came or went since) is the first one with its text at its place.
+			bool place = position.Equals(clickPosition);
+			if (clickText == null || !(index == clickNow ? text == clickText || place : text == clickText && place)) return false;
 			clickText = null;
 			return true;
 		}
