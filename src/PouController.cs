@@ -82,8 +82,9 @@ public partial class PouController : MonoBehaviour
 	/// <summary>
 	/// Runs after Main. Sets the device and time fields, reads back what this class saves (a key
 	/// that PlayerPrefs lacks leaves its field as it is), takes down the walls of the saved level,
-	/// counts the run, shows the HUD, and starts the internet and voice checks. Once the internet is found, the profile the server holds for
-	/// this device comes back (testCoins) and then this one is sent.
+	/// counts the run, shows the HUD, and starts the internet and voice checks. Once the internet
+	/// is found, the profile the server holds for this device comes back (testCoins) and then this
+	/// one is sent.
 	/// </summary>
 	public virtual IEnumerator Start()
     {
