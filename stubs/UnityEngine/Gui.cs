@@ -21,6 +21,7 @@ namespace UnityEngine
 		internal static int clickAt = -1;
 		private static int clickNow = -1;
 		private static string clickText;
+		private static Rect clickPosition;
 		internal static readonly Dictionary<int, string> typed = new Dictionary<int, string>();
 		private static Dictionary<int, string> typedNow = new Dictionary<int, string>();
 		public static Color color = Color.white;
@@ -36,6 +37,7 @@ namespace UnityEngine
 			pass = new List<GuiControl>();
 			clickNow = clickAt;
 			clickText = clickAt >= 0 ? LastPass[clickAt].Text : null;
+			clickPosition = clickAt >= 0 ? LastPass[clickAt].Position : default(Rect);
 			clickAt = -1;
 			typedNow = new Dictionary<int, string>(typed);
 			typed.Clear();
@@ -52,7 +54,12 @@ namespace UnityEngine
 		public static bool Button(Rect position, string text)
 		{
 			int index = Add("Button", text, position);
-			return index == clickNow && text == clickText;
+			// A click lands on a place: the clicked button keeps its number and its text or place, or
+			// (when a control before it came or went since) is the first one with its text at its place.
+			bool place = position.Equals(clickPosition);
+			if (clickText == null || !(index == clickNow ? text == clickText || place : text == clickText && place)) return false;
+			clickText = null;
+			return true;
 		}
 
 		public static bool Button(Rect position, string text, GUIStyle style) { return Button(position, text); }
