@@ -57,15 +57,6 @@ namespace UnityEngine
 		}
 	}
 
-	public class ControllerColliderHit
-	{
-		private readonly GameObject other;
-		internal ControllerColliderHit(GameObject other) { this.other = other; }
-		public GameObject gameObject { get { return other; } }
-		public Transform transform { get { return other.transform; } }
-		public Collider collider { get { return Collider.Of(other); } }
-	}
-
 	public class Collision
 	{
 		private readonly GameObject other;
@@ -73,5 +64,10 @@ namespace UnityEngine
 		public GameObject gameObject { get { return other; } }
 		public Transform transform { get { return other.transform; } }
 		public Collider collider { get { return Collider.Of(other); } }
+	}
+
+	public class ControllerColliderHit : Collision
+	{
+		internal ControllerColliderHit(GameObject other) : base(other) { }
 	}
 }
