@@ -18,12 +18,6 @@ namespace UnityEngine
 
 		public int samples { get { return data.Length / channels; } }
 		public float length { get { return (float)samples / frequency; } }
-
-		public bool GetData(float[] buffer, int offset)
-		{
-			Array.Copy(data, offset * channels, buffer, 0, Math.Min(buffer.Length, data.Length - offset * channels));
-			return true;
-		}
 	}
 
 	public class AudioSource : Behaviour
@@ -33,7 +27,6 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float volume = 1;
 		public float pitch = 1;
-		public bool loop;
 		private double position;
 
 		public bool isPlaying { get { return playing.Contains(this); } }
@@ -74,7 +67,7 @@ namespace UnityEngine
 				source.position = end;
 				if (source.position >= c.length)
 				{
-					if (source.loop) source.position = 0; else playing.Remove(source);
+					playing.Remove(source);
 				}
 			}
 		}

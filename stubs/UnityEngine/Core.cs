@@ -27,8 +27,6 @@ namespace UnityEngine
 			return copy;
 		}
 
-		public static Object Instantiate(Object original) { return Instantiate(original, original is Component c ? c.transform.position : ((GameObject)original).transform.position, Quaternion.identity); }
-
 		public override string ToString() { return name + " (" + GetType().Name + ")"; }
 	}
 
@@ -53,7 +51,6 @@ namespace UnityEngine
 		public Transform transform { get { return (Transform)components[0]; } }
 		public GameObject gameObject { get { return this; } }
 		public bool active { get { return activeSelf; } set { SetActive(value); } }
-		public bool activeInHierarchy { get { return activeSelf && !destroyed; } }
 		public void SetActive(bool value) { activeSelf = value; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -84,8 +81,6 @@ namespace UnityEngine
 		{
 			return Engine.objects.FirstOrDefault(o => o.activeSelf && !o.destroyed && o.tag == tag);
 		}
-
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
 
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
@@ -125,10 +120,7 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 		public Vector3 eulerAngles;
 
-		public Vector3 localPosition { get { return position; } set { position = value; } }
-		public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
 		public Vector3 lossyScale { get { return localScale; } }
-		public Quaternion rotation { get { return Quaternion.Euler(eulerAngles); } set { eulerAngles = value.eulerAngles; } }
 
 		/// <summary>The local z axis turned by eulerAngles (Unity's Z, X, Y order).</summary>
 		public Vector3 forward
@@ -157,7 +149,6 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 		public Coroutine StartCoroutine_Auto(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
-		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
 		public static void print(object message) { Debug.Log(message); }
 	}
 

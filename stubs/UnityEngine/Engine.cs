@@ -46,11 +46,6 @@ namespace UnityEngine
 			scenes[name] = build;
 		}
 
-		public static bool HasScene(string nameOrIndex)
-		{
-			return scenes.ContainsKey(SceneName(nameOrIndex));
-		}
-
 		private static string SceneName(string nameOrIndex)
 		{
 			int index;
@@ -203,11 +198,6 @@ namespace UnityEngine
 			coroutines.Add(co);
 			Advance(co);
 			return co;
-		}
-
-		internal static void StopCoroutines(MonoBehaviour owner)
-		{
-			foreach (Coroutine co in coroutines.Where(c => c.owner == owner)) co.done = true;
 		}
 
 		/// <summary>Runs the coroutine to its next yield and notes what it waits for.</summary>

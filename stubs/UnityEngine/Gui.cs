@@ -66,8 +66,6 @@ namespace UnityEngine
 
 		public static void Box(Rect position, string text) { Add("Box", text, position); }
 		public static void Box(Rect position, string text, GUIStyle style) { Add("Box", text, position); }
-		public static void Label(Rect position, string text) { Add("Label", text, position); }
-		public static void Label(Rect position, string text, GUIStyle style) { Add("Label", text, position); }
 
 		public static string TextField(Rect position, string text, int maxLength)
 		{

@@ -9,7 +9,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-	public class WWW : IDisposable
+	public class WWW
 	{
 		internal static string proxy = Environment.GetEnvironmentVariable("WWW_PROXY");
 		private static HttpClient client = MakeClient();
@@ -86,7 +86,5 @@ namespace UnityEngine
 		{
 			return s == null ? "" : WebUtility.UrlEncode(s);
 		}
-
-		public void Dispose() { }
 	}
 }
