@@ -7,15 +7,31 @@ namespace Game.Tests
 	public class EngineTests
 	{
 		[Fact]
-		public void LoadFirstLevelAsksForLevelOneAfterTwelveSecondsOfGameTime()
+		public void ASpawnerScriptWaitsGameTimeThenClonesItsPrefabWithCopiedComponents()
 		{
 			Engine.Reset();
-			Engine.RegisterScene(0, "Splash", () => new GameObject("Splash").AddComponent<LoadFirstLevel>());
+			Engine.Seed(1);
+			GameObject prefab = null;
+			Engine.RegisterScene(0, "Spawn", () =>
+			{
+				prefab = Engine.Prefab("Box");
+				prefab.AddComponent<Renderer>().enabled = false;
+				GameObject point = new GameObject("Point");
+				point.transform.position = new Vector3(1, 2, 3);
+				Respawn_Object spawner = new GameObject("Spawner").AddComponent<Respawn_Object>();
+				spawner.objectToSpawn = prefab.transform;
+				spawner.PlaceSpawn = point.transform;
+				spawner.time_respawn = 10;
+			});
 			Engine.LoadScene(0);
-			Engine.Run(11.5f);
-			Assert.DoesNotContain("level: 1", Engine.Log);
-			Engine.Run(0.6f);
-			Assert.Contains("level: 1", Engine.Log);
+			Engine.Run(4.9f);
+			Assert.Null(GameObject.Find("Box(Clone)"));
+			Engine.Run(10.2f);
+			GameObject copy = GameObject.Find("Box(Clone)");
+			Assert.Equal(new Vector3(1, 2, 3), copy.transform.position);
+			Assert.False(copy.GetComponent<Renderer>().enabled);
+			Assert.NotSame(prefab.GetComponent<Renderer>().material, copy.GetComponent<Renderer>().material);
+			Assert.Null(GameObject.Find("Box"));
 		}
 	}
 }
