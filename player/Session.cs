@@ -25,6 +25,13 @@ namespace Player
 
 		public bool Ended { get { return Engine.QuitRequested; } }
 
+		/// <summary>Loads another scene (index or name), as the game's LoadLevel does, and runs its first frame.</summary>
+		public void Load(string scene)
+		{
+			Engine.LoadScene(scene);
+			Engine.Frame();
+		}
+
 		/// <summary>Runs one command and gives what it printed: the new log lines, and the screen for show.</summary>
 		public List<string> Do(string line)
 		{
@@ -50,7 +57,7 @@ namespace Player
 				case "hit": case "trigger": case "collide": Touch(command, argument, output); break;
 				case "show": Show(output); break;
 				case "inspect": Inspect(argument, output); break;
-				case "quit": Application.Quit(); break;
+				case "quit": Engine.Stop(); break;
 				default: output.Add("unknown command: " + command); break;
 			}
 			output.InsertRange(0, Engine.Log.Skip(logSeen));

@@ -30,6 +30,17 @@ namespace Game.Tests
 			return new Session(scene, data ?? NewData());
 		}
 
+		/// <summary>Scene 0 with DATE_END taken out before it wakes (here, not in the player or the scene), so its other jobs run behind the expiry check on any day.</summary>
+		public static Session StartFirstBehindTheCheck(string data = null, string proxy = null)
+		{
+			Engine.RegisterScene(-1, "First behind the check", () =>
+			{
+				Scenes.First();
+				UnityEngine.Object.DestroyImmediate(GameObject.Find("Main").GetComponent<DATE_END>());
+			});
+			return Start("First behind the check", data, proxy: proxy);
+		}
+
 		/// <summary>Runs commands, one a line, and gives everything they printed.</summary>
 		public static List<string> Run(this Session session, params string[] commands)
 		{

@@ -1,6 +1,7 @@
 // The small scene components of scenes 0, 1 and 2, each tried on its real scene through the player.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Player;
 using UnityEngine;
@@ -15,17 +16,38 @@ namespace Game.Tests
 		private static int Clones(string name) { return Engine.Objects.Count(o => o.name == name + "(Clone)"); }
 
 		[Fact]
-		public void FirstSceneGoesToLevelOneAfterTwelveSecondsBeforeThe13thAndQuitsToTheStoreFromIt()
+		public void ThePlayerLaunchesThroughTheExpiryCheckThatQuitsToTheStoreFromThe13thAndQuitEndsAtOnce()
 		{
 			bool expired = DateTime.Now.Day >= 13;
-			Session session = Play.Start("0");
-			List<string> first = session.Run("wait 11.9");
-			List<string> then = session.Run("wait 0.2");
-			Assert.Equal(expired, first.Contains("url: market://details?id=com.example.app"));
-			Assert.Equal(expired, first.Contains("quit"));
-			Assert.DoesNotContain("level: 1", first);
-			Assert.Equal(!expired, then.Contains("level: 1"));
+			Engine.WwwProxy = "127.0.0.1:9";
+			Environment.SetEnvironmentVariable("PLAYER_DATA", Play.NewData());
+			TextReader input = Console.In;
+			TextWriter output = Console.Out;
+			StringWriter printed = new StringWriter();
+			try
+			{
+				Console.SetIn(new StringReader(""));
+				Console.SetOut(printed);
+				Program.Main(new[] { "1" });
+			}
+			finally { Console.SetIn(input); Console.SetOut(output); Environment.SetEnvironmentVariable("PLAYER_DATA", null); }
+			string[] lines = printed.ToString().Split(Environment.NewLine);
+			Assert.Equal(expired, lines.Contains("url: market://details?id=com.example.app"));
+			Assert.Equal(expired, lines.Contains("quit"));
 			Assert.Equal(expired ? "First" : "Room", Engine.LoadedScene);
+
+			Session room = Play.Start("1");
+			Assert.Equal("quit", room.Run("quit").Last());
+			Assert.True(room.Ended);
+		}
+
+		[Fact]
+		public void FirstSceneGoesToLevelOneAfterTwelveSeconds()
+		{
+			Session session = Play.StartFirstBehindTheCheck();
+			Assert.DoesNotContain("level: 1", session.Run("wait 11.9"));
+			Assert.Contains("level: 1", session.Run("wait 0.2"));
+			Assert.Equal("Room", Engine.LoadedScene);
 		}
 
 		[Fact]
@@ -94,7 +116,12 @@ namespace Game.Tests
 		[Fact]
 		public void CameraTargetFollowsThePet()
 		{
-			Play.Start("1").Run("wait 1");
+			Session session = Play.Start("1");
+			session.Run("wait 1");
+			Vector3 start = At("POU");
+			Assert.Equal(start, At("CameraTarget"));
+			session.Run("click >>", "wait 0.1");
+			Assert.NotEqual(start, At("POU"));
 			Assert.Equal(At("POU"), At("CameraTarget"));
 		}
 
@@ -185,13 +212,23 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void DoorBesideThePetOpensAndClosesAgain()
+		public void DoorOpensAndClosesAgainOnlyWithThePetNear()
 		{
 			Session session = Play.Start("1");
 			session.Run("wait 5");
 			Assert.Equal(4 - 4.65f, At("Door").x, 2);
 			session.Run("wait 6.5");
 			Assert.Equal(4, At("Door").x, 2);
+
+			string data = Play.NewData();
+			Engine.DataPath = data;
+			PlayerPrefs.SetFloat("Pou_x", -14);
+			PlayerPrefs.SetFloat("Pou_z", 6);
+			session = Play.Start("1", data);
+			session.Run("wait 5");
+			Assert.Equal(4, At("Door").x, 2);
+			session.Run("click >>", "wait 5");
+			Assert.Equal(4 - 4.65f, At("Door").x, 2);
 		}
 	}
 }

@@ -35,23 +35,12 @@ namespace Game.Tests
 			return server.Submissions.Where(s => s.Path.EndsWith(page)).ToList();
 		}
 
-		/// <summary>
-		/// Scene 0, where STATS and Reklama_Zdalna sit. From the 13th of a month DATE_END quits it at
-		/// once, so their jobs can be seen only before then; from the 13th a test checks the quit and ends.
-		/// </summary>
-		static bool Expired()
-		{
-			if (DateTime.Now.Day < 13) return false;
-			Assert.True(Play.Start("0", Play.NewData()).Ended);
-			return true;
-		}
-
-		static Session First(string data, string proxy) { return Play.Start("0", data, proxy: proxy); }
+		/// <summary>Scene 0, where STATS and Reklama_Zdalna sit, behind the expiry check.</summary>
+		static Session First(string data, string proxy) { return Play.StartFirstBehindTheCheck(data, proxy); }
 
 		[Fact]
 		public void StatsCountsRunsKeepsInstallDateAndSendsThem()
 		{
-			if (Expired()) return;
 			using GameServer server = Serve();
 			string data = Play.NewData(), today = DateTime.Now.ToString("yyyy/MM/dd");
 			First(data, Proxy(server)).Run("wait 0.5");
@@ -96,7 +85,6 @@ namespace Game.Tests
 		[Fact]
 		public void RemoteAdsCountOpenTheServedLinkAndShowFourInterstitialsOnlyOnline()
 		{
-			if (Expired()) return;
 			using GameServer server = Serve();
 			string data = Play.NewData();
 			Session first = First(data, Proxy(server));
@@ -120,7 +108,6 @@ namespace Game.Tests
 		[Fact]
 		public void RemoteAdsRulesModeLinkChangeSecondLinkAndSchemes()
 		{
-			if (Expired()) return;
 			string root = Play.NewData();
 			void Set(string file, string text) { Put(root, "ads-config.example/adds/pou_" + file, text); }
 			Set("GPlink.txt", "https://example.com/one");

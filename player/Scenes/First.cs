@@ -6,7 +6,7 @@ namespace Player
 {
 	public static partial class Scenes
 	{
-		private static void First()
+		public static void First()
 		{
 			GameObject main = Make("Main");
 			main.With<GoogleMobileAdsDemoScript>();

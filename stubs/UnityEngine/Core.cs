@@ -15,6 +15,7 @@ namespace UnityEngine
 
 		public static void Destroy(Object obj) { Engine.QueueDestroy(obj); }
 		public static void DestroyObject(Object obj) { Engine.QueueDestroy(obj); }
+		public static void DestroyImmediate(Object obj) { Engine.DestroyNow(obj); }
 
 		/// <summary>Clones the original's GameObject with copies of its components, as a loaded object.</summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)

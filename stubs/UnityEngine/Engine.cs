@@ -165,21 +165,26 @@ namespace UnityEngine
 
 		internal static void Quit() { quitting = true; Log.Add("quit"); }
 
+		/// <summary>The host quits: at once, with no frame after it.</summary>
+		public static void Stop() { Quit(); QuitRequested = true; }
+
 		internal static void QueueDestroy(Object o) { if (o != null && !toDestroy.Contains(o)) toDestroy.Add(o); }
 
 		private static void DestroyQueued()
 		{
-			foreach (Object o in toDestroy.ToList())
-			{
-				o.destroyed = true;
-				if (o is GameObject g)
-				{
-					objects.Remove(g);
-					foreach (Component c in g.components) c.destroyed = true;
-				}
-				else if (o is Component c) c.gameObject.components.Remove(c);
-			}
+			foreach (Object o in toDestroy.ToList()) DestroyNow(o);
 			toDestroy.Clear();
+		}
+
+		internal static void DestroyNow(Object o)
+		{
+			o.destroyed = true;
+			if (o is GameObject g)
+			{
+				objects.Remove(g);
+				foreach (Component c in g.components) c.destroyed = true;
+			}
+			else if (o is Component c) c.gameObject.components.Remove(c);
 		}
 
 		internal static void CopyFields(object from, object to)
