@@ -227,10 +227,12 @@ can_jump=0;
 	
 public virtual void Update () {
 	
-// Both coroutines are started every frame; the one_mur and one_Potaty_position flags make every
-// extra start exit at once, so only one wall timer and one position pin run at a time.
+// These coroutines are started every frame; the one_mur, one_Potaty_position and one_Chmurka flags
+// make every extra start exit at once, so only one wall timer, one position pin and one cloud timer
+// run at a time.
 StartCoroutine(Mur_Level());
 StartCoroutine(Potaty_position());
+StartCoroutine(Chmurka());
 	
 }
 	
@@ -458,6 +460,7 @@ int y =3;
 Vector3 temp = transform.position;
 temp.y = (float)((int)y); 
 transform.position = temp;
+GetComponent<Rigidbody>().velocity = Vector3.zero;
 		
 GetComponent<Rigidbody>().AddForce (Vector3.up * JumpSpeed);
 		

@@ -47,15 +47,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void StartBeginsARoundTapsJumpFallingShowsTheHintAndObstaclesSpawnByBand()
+		public void StartBeginsARoundAtRestTapsJumpFallingShowsTheHintAndObstaclesSpawnByBand()
 		{
 			Session s = Play.Start(Scene);
 			MinionController m = Minion();
 			Rigidbody body = Play.Script<Rigidbody>("Minion");
 			m.Scores = 4;
+			s.Run("wait 3");
 			Assert.Contains("sound: music", s.Run("click START"));
 			Assert.Equal((0, 1, 4, 3f), (m.Scores, m.can_jump, PlayerPrefs.GetInt("Scores"), m.transform.position.y));
 			Assert.False(Play.Script<Renderer>("Termometr").enabled);
+			s.Run("wait 0.3");
+			Assert.True(m.transform.position.y > -1, "the round opens in free fall at " + m.transform.position.y);
+			Assert.Equal((false, 1f), (m.GUI_Click.GetComponent<GUITexture>().enabled, Time.timeScale));
 
 			float v = body.velocity.y;
 			Assert.Contains("sound: jump", s.Run("tap"));
@@ -65,7 +69,7 @@ namespace Game.Tests
 			Assert.Contains(Assert.Single(Engine.Objects, o => o.tag == "Plot").name, new[] { "Plot1(Clone)", "Plot2(Clone)", "Plot3(Clone)", "Plot4(Clone)" });
 			Assert.Contains(Engine.Objects, o => o.name == "Level1(Clone)");
 			m.Scores = 41;
-			s.Run("wait 0.5");
+			s.Run("wait 3");
 			Assert.Contains(Engine.Objects, o => o.name == "Level5(Clone)");
 
 			s.Run("wait 1.5");
@@ -80,13 +84,16 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void AScoreTriggerAddsOneOnlyInARound()
+		public void AScoreTriggerOfAWallAddsOneAndGoesOnlyInARound()
 		{
 			Session s = Play.Start(Scene);
+			GameObject score = GameObject.FindWithTag("Score");
+			Assert.Equal("Level1(Clone)", Assert.Single(Engine.Objects, o => o.name.StartsWith("Level")).name);
 			Assert.DoesNotContain("sound: checkpoint", s.Run("trigger Score"));
-			Assert.Equal(0, Minion().Scores);
+			Assert.Equal((0, score), (Minion().Scores, GameObject.FindWithTag("Score")));
 			Assert.Contains("sound: checkpoint", s.Run("click START", "trigger Score"));
 			Assert.Equal(1, Minion().Scores);
+			Assert.DoesNotContain(score, Engine.Objects);
 		}
 
 		[Fact]
@@ -159,13 +166,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheCameraMovesTowardTheFallingMinionDamped()
+		public void TheCameraMovesTowardTheFallingMinionDampedAndRainCloudsFall()
 		{
 			Session s = Play.Start(Scene);
 			Transform camera = GameObject.Find("Main Camera").transform, minion = GameObject.Find("Minion").transform;
+			GameObject cloud = GameObject.Find("Chmura(Clone)");
 			s.Run("wait 3");
 			Assert.InRange(camera.position.y, minion.position.y + 0.5f, 4.5f);
 			Assert.Equal((0f, -10f), (camera.position.x, camera.position.z));
+
+			// Rain clouds come one after another, fall and go below -20.
+			Assert.True(cloud.transform.position.y < 12 - 3 * 3 + 0.1f);
+			Assert.Contains(Engine.Objects, o => o.name == "Chmura(Clone)" && o != cloud);
+			s.Run("wait 8");
+			Assert.DoesNotContain(cloud, Engine.Objects);
 		}
 	}
 }

@@ -20,7 +20,17 @@ namespace Player
 			m.music_sound = Clip("music");
 			m.BUTTON_STYLE = Style();
 			m.BUTTON_V_STYLE = Style();
-			for (int i = 1; i <= 5; i++) typeof(MinionController).GetField("Level" + i).SetValue(m, Engine.Prefab("Level" + i).transform);
+			for (int i = 1; i <= 5; i++)
+			{
+				// Each wall holds a trigger tagged Score in its gap: the minion scores on it and removes it.
+				Transform wall = Engine.Prefab("Level" + i).transform;
+				GameObject score = Engine.Prefab("Score");
+				score.tag = "Score";
+				score.With<Collider>();
+				score.transform.position = new Vector3(0, 3, 0);
+				score.transform.parent = wall;
+				typeof(MinionController).GetField("Level" + i).SetValue(m, wall);
+			}
 			for (int i = 1; i <= 23; i++)
 			{
 				GameObject plot = Engine.Prefab("Plot" + i);

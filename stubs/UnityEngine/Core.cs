@@ -22,7 +22,9 @@ namespace UnityEngine
 		{
 			GameObject source = original is Component c ? c.gameObject : (GameObject)original;
 			GameObject copy = source.Clone();
+			Vector3 shift = position - source.transform.position;
 			copy.transform.position = position;
+			foreach (Transform child in copy.transform.children) child.position += shift;
 			Engine.Loaded(copy);
 			if (original is Component oc) return copy.GetComponent(oc.GetType());
 			return copy;
@@ -99,6 +101,13 @@ namespace UnityEngine
 				Engine.CopyFields(c, target);
 				if (target is Renderer r) r.material = r.material.Copy();
 			}
+			copy.transform.children = new List<Transform>();
+			foreach (Transform child in transform.children)
+			{
+				GameObject childCopy = child.gameObject.Clone();
+				childCopy.name = child.name;
+				childCopy.transform.parent = copy.transform;
+			}
 			return copy;
 		}
 	}
@@ -122,6 +131,15 @@ namespace UnityEngine
 		public Vector3 eulerAngles;
 
 		public Vector3 lossyScale { get { return localScale; } }
+
+		/// <summary>The children: Instantiate copies them with their parent, at the same offset.</summary>
+		internal List<Transform> children = new List<Transform>();
+		private Transform parentTransform;
+		public Transform parent
+		{
+			get { return parentTransform; }
+			set { parentTransform = value; value.children.Add(this); }
+		}
 
 		/// <summary>The local z axis turned by eulerAngles (Unity's Z, X, Y order).</summary>
 		public Vector3 forward
