@@ -84,6 +84,7 @@ namespace Player
 				TextMesh mesh = o.GetComponent<TextMesh>();
 				if (mesh != null) output.Add("TextMesh " + o.name + " " + Quote(mesh.text));
 			}
+			if (RenderSettings.skybox != null) output.Add("Skybox " + RenderSettings.skybox.name);
 		}
 
 		private static void Inspect(string name, List<string> output)

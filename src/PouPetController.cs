@@ -452,6 +452,66 @@ public class PouPetController : MonoBehaviour
 		Application.targetFrameRate = 30;
 	}
 
+	public virtual void Start()
+	{
+		Android_ID = SystemInfo.deviceUniqueIdentifier;
+		device = SystemInfo.deviceModel;
+		LANGUAGE = Application.systemLanguage.ToString();
+		TimeNow = DateTime.Now;
+		if (!PlayerPrefs.HasKey("TimeInstall"))
+		{
+			PlayerPrefs.SetString("TimeInstall", TimeNow.ToString());
+		}
+		string install = PlayerPrefs.GetString("TimeInstall");
+		if (!DateTime.TryParseExact(install, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out TimeInstall))
+		{
+			TimeInstall = DateTime.Parse(install);
+		}
+		durationInstall = TimeNow - TimeInstall;
+		if (PlayerPrefs.HasKey("TimeStop"))
+		{
+			TimeStop = DateTime.Parse(PlayerPrefs.GetString("TimeStop"));
+		}
+		food = PlayerPrefs.GetInt("food", food);
+		health = PlayerPrefs.GetInt("health", health);
+		play = PlayerPrefs.GetInt("play", play);
+		money = PlayerPrefs.GetInt("money", money);
+		energy = PlayerPrefs.GetInt("energy", energy);
+		fridge_chocolate = PlayerPrefs.GetInt("fridge_chocolate", fridge_chocolate);
+		fridge_pizza = PlayerPrefs.GetInt("fridge_pizza", fridge_pizza);
+		fridge_sandwich = PlayerPrefs.GetInt("fridge_sandwich", fridge_sandwich);
+		fridge_burger = PlayerPrefs.GetInt("fridge_burger", fridge_burger);
+		fridge_egg = PlayerPrefs.GetInt("fridge_egg", fridge_egg);
+		health50 = PlayerPrefs.GetInt("health50", health50);
+		health25 = PlayerPrefs.GetInt("health25", health25);
+		health10 = PlayerPrefs.GetInt("health10", health10);
+		bad_answer = PlayerPrefs.GetInt("bad_answer", bad_answer);
+		good_answer = PlayerPrefs.GetInt("good_answer", good_answer);
+		level = PlayerPrefs.GetInt("level", level);
+		goal_scores = PlayerPrefs.GetInt("goal_scores", goal_scores);
+		shit = PlayerPrefs.GetInt("shit", shit);
+		find_coin = PlayerPrefs.GetInt("find_coin", find_coin);
+		krecik_found = PlayerPrefs.GetInt("krecik_found", krecik_found);
+		time_carre_pou = PlayerPrefs.GetInt("time_carre_pou", time_carre_pou);
+		puniam = PlayerPrefs.GetInt("puniam", puniam);
+		pou_name = PlayerPrefs.GetString("pou_name", pou_name);
+		Pou.position = new Vector3(PlayerPrefs.GetFloat("Pou_x", Pou.position.x), PlayerPrefs.GetFloat("Pou_y", Pou.position.y), PlayerPrefs.GetFloat("Pou_z", Pou.position.z));
+		game_run = PlayerPrefs.GetInt("game_run") + 1;
+		PlayerPrefs.SetInt("game_run", game_run);
+		Fonts();
+		if (PlayerPrefs.GetString("color_minion") == "violet")
+		{
+			color_minion(0.828f, 0.628f, 0.96f);
+		}
+		else
+		{
+			color_minion(0.851f, 0.722f, 0.316f);
+		}
+		GUI_Refresh();
+		StartCoroutine_Auto(Intersitial(10, 30));
+		StartCoroutine_Auto(postScore());
+	}
+
 	public virtual IEnumerator Intersitial(int time1, int time2)
 	{
 		yield return new WaitForSeconds(UnityEngine.Random.Range(time1, time2));
@@ -1566,6 +1626,20 @@ public class PouPetController : MonoBehaviour
 					health50++;
 					hack_save();
 				}
+			}
+		}
+		if (menu == "shop_egg" && GUI.Button(new Rect(Screen.width * 40 / 100, Screen.height * 80 / 100, Screen.width * 20 / 100, Screen.height * 10 / 100), "\n7$", Butt_Potaty))
+		{
+			if (money < 7)
+			{
+				StartCoroutine_Auto(SayPoor());
+			}
+			else
+			{
+				money -= 7;
+				StartCoroutine_Auto(play_sound(cash_register, 0.6f));
+				fridge_egg++;
+				hack_save();
 			}
 		}
 		if (menu == "shop_sandwich" && GUI.Button(new Rect(Screen.width * 40 / 100, Screen.height * 80 / 100, Screen.width * 20 / 100, Screen.height * 10 / 100), "\n14$", Butt_Potaty))

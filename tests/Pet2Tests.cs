@@ -76,9 +76,12 @@ namespace Game.Tests
 			pet.money = 10;
 			Assert.Contains("sound: poor_en", s.Run("click \\n30$", "wait 1.1"));
 			Hit(s, "burger");
-			// SayPoor: "im", and "poor" after 1 s, which the 1 s placeholder of "im" still holds off.
-			Assert.Contains("sound: im_en", s.Run("click \\n18$", "wait 1.1"));
+			// SayPoor: "im", and "poor" 1 s later, once the 0.5 s "im" has ended.
+			Assert.Equal(new[] { "sound: im_en", "sound: poor_en" }, s.Run("click \\n18$", "wait 1.6").Where(l => l.StartsWith("sound:")));
 			Assert.Equal(new[] { 10, 0 }, new[] { pet.money, pet.fridge_burger });
+			Hit(s, "egg");
+			Assert.Contains("sound: cash_register", s.Run("click \\n7$", "wait 1.1"));
+			Assert.Equal(new[] { 3, 1 }, new[] { pet.money, pet.fridge_egg });
 			Hit(s, "health");
 			Assert.Contains("sound: health_en", s.Run("click 1x\\n+10%", "wait 1.1"));
 			Assert.Equal(new[] { 10, 0 }, new[] { pet.health, pet.health10 });
@@ -89,6 +92,8 @@ namespace Game.Tests
 			Hit(s, "fridge");
 			Assert.Contains("sound: amamam_en", s.Run("wait 1.1", "click 1x\\nSANDWICH\\n+10%", "wait 1.1"));
 			Assert.Equal(new[] { 10, 0 }, new[] { pet.food, pet.fridge_sandwich });
+			Assert.Contains("sound: amamam_en", s.Run("click 1x\\nEGG\\n+7%", "wait 1.1"));
+			Assert.Equal(new[] { 17, 0 }, new[] { pet.food, pet.fridge_egg });
 			Assert.Contains("sound: poor_en", s.Run("click 0x\\nEGG\\n+7%", "wait 1.1"));
 			pet.food = 130;
 			Assert.Contains("sound: no_en", s.Run("wait 0.1"));
@@ -179,7 +184,8 @@ namespace Game.Tests
 		{
 			Session s = Play.Start("pet2");
 			PouPetController pet = Pet;
-			List<string> log = new List<string>();
+			List<string> log = s.Run("wait 0.1");
+			Assert.Contains("ad: banner shown", log);
 			for (int i = 0; i < 125 && GameObject.Find("Shit-Body(Clone)") == null; i++) log.AddRange(s.Run("wait 1"));
 			Assert.NotNull(GameObject.Find("Shit-Body(Clone)"));
 			log.AddRange(s.Run("wait 2"));
@@ -251,7 +257,7 @@ namespace Game.Tests
 			Assert.True(Lit(1) && Lit(2) && Lit(3) && Lit(4));
 			int hour = DateTime.Now.Hour;
 			Material sky = hour >= 22 || hour <= 5 ? pet.Noc1_skybox : hour <= 9 ? pet.Poranek_skybox : hour <= 13 ? pet.Dzien1_skybox : hour <= 17 ? pet.Dzien2_skybox : pet.Wieczor_skybox;
-			Assert.Same(sky, RenderSettings.skybox);
+			Assert.Contains("Skybox " + sky.name, s.Run("show"));
 		}
 
 		[Fact]
@@ -276,33 +282,35 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void FontsAndColorMinionWorkWhenCalled()
+		public void StartReadsBackTheSavedStateCountsTheRunAndSetsFontsAndTheMinionColour()
 		{
-			Play.Start("pet2");
-			Pet.Fonts();
-			Assert.Equal(new[] { 40, 40, 40 }, new[] { Pet.Butt_Black.fontSize, Pet.Butt_Potaty.fontSize, GameObject.Find("GUI_Day").GetComponent<GUIText>().fontSize });
-			Pet.color_minion(0.1f, 0.2f, 0.3f);
-			Assert.Equal(new Color(0.1f, 0.2f, 0.3f), GameObject.Find("Brzuch1").GetComponent<Renderer>().material.color);
+			string data = Play.NewData();
+			Session s = Play.Start("pet2", data);
+			Hit(s, "money");
+			s.Run("click >>", "key Escape");
+			PlayerPrefs.SetString("color_minion", "violet");
+			s = Play.Start("pet2", data);
+			Assert.Equal(new object[] { 107, 43f, 2, 2 }, new object[] { Pet.money, Pet.Pou.position.x, Pet.game_run, PlayerPrefs.GetInt("game_run") });
+			Assert.Equal(new[] { 40, 40 }, new[] { Pet.Butt_Black.fontSize, GameObject.Find("GUI_Day").GetComponent<GUIText>().fontSize });
+			Assert.Equal("107", GameObject.Find("GUI_Money").GetComponent<GUIText>().text);
+			Assert.Equal(new Color(0.828f, 0.628f, 0.96f), GameObject.Find("Brzuch1").GetComponent<Renderer>().material.color);
 		}
 
 		[Fact]
-		public void PostScoreSendsTheProfileAndStoresWhatStatsxReads()
+		public void StartSendsTheProfileAndStoresWhatStatsxReads()
 		{
-			Session s = Play.Start("pet2");
-			Pet.StartCoroutine(Pet.postScore());
-			Assert.Contains(s.Run("wait 0.1"), l => l.StartsWith("log: There was an error posting the high score"));
+			string data = Play.NewData();
+			Assert.Contains(Play.Start("pet2", data).Run("wait 0.1"), l => l.StartsWith("log: There was an error posting the high score"));
+			PlayerPrefs.SetString("pou_name", "Bob");
 			using (Server.GameServer server = new Server.GameServer(0, Server.GameServer.DefaultRoot(), Play.NewData()))
 			{
 				server.Start();
-				s = Play.Start("pet2", proxy: "127.0.0.1:" + server.Port);
-				Pet.pou_name = "Bob";
-				Pet.game_run = 3;
-				Pet.StartCoroutine(Pet.postScore());
+				Session s = Play.Start("pet2", data, proxy: "127.0.0.1:" + server.Port);
 				Assert.DoesNotContain(s.Run("wait 0.1"), l => l.Contains("error"));
 				Server.Submission sent = server.Submissions.Single();
 				Assert.Equal("scores.example/api/addscore.php", sent.Host + sent.Path);
-				Assert.Equal(new[] { "Bob", "100", "3" }, new[] { sent.Get("pou_name"), sent.Get("coins"), sent.Get("game_run") });
-				Assert.Equal(new object[] { "Bob", 100, 3 }, new object[] { PlayerPrefs.GetString("PlayerName"), PlayerPrefs.GetInt("Scores"), PlayerPrefs.GetInt("GameRun") });
+				Assert.Equal(new[] { "Bob", "100", "2" }, new[] { sent.Get("pou_name"), sent.Get("coins"), sent.Get("game_run") });
+				Assert.Equal(new object[] { "Bob", 100, 2 }, new object[] { PlayerPrefs.GetString("PlayerName"), PlayerPrefs.GetInt("Scores"), PlayerPrefs.GetInt("GameRun") });
 			}
 		}
 	}

@@ -13,12 +13,13 @@ namespace Player
 			for (int k = 1; k <= 4; k++) Make("Point Light" + k, 13 + 15 * k, 6).With<Light>();
 			GameObject pou = Make("Pou", 28);
 			pou.With<AudioSource>();
-			pou.With<GoogleMobileAdsDemoScript>();
+			pou.With<GoogleMobileAdsDemoScript>().bannerAtStart = true;
 			PouPetController pet = pou.With<PouPetController>();
 			pet.Pou = pou.transform;
 			foreach (FieldInfo f in typeof(PouPetController).GetFields())
 			{
-				if (f.FieldType == typeof(AudioClip)) f.SetValue(pet, Clip(f.Name));
+				// Spoken words (_en, _pl, _pt) last 0.5 s, less than the 1 s SayPoor leaves between "I'm" and "poor".
+				if (f.FieldType == typeof(AudioClip)) f.SetValue(pet, f.Name[^3] == '_' ? new AudioClip(f.Name, 0.5f) : Clip(f.Name));
 				if (f.FieldType == typeof(GUIStyle)) f.SetValue(pet, Style());
 				if (f.FieldType == typeof(Material)) f.SetValue(pet, new Material(f.Name));
 				if (f.FieldType == typeof(string) && f.GetValue(pet) == null) f.SetValue(pet, "");

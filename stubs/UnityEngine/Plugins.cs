@@ -7,7 +7,10 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 {
 	public bool bannerShown;
 	public bool interstitialLoaded;
+	/// <summary>The inspector's setting: the banner shows by itself when the scene starts (pet2 sets it).</summary>
+	public bool bannerAtStart;
 
+	public void Start() { if (bannerAtStart) ShowBanner(); }
 	public void ShowBanner() { bannerShown = true; Engine.Log.Add("ad: banner shown"); }
 	public void HideBanner() { bannerShown = false; Engine.Log.Add("ad: banner hidden"); }
 	public void RequestInterstitial() { interstitialLoaded = true; Engine.Log.Add("ad: interstitial requested"); }
