@@ -37,13 +37,13 @@ namespace Game.Tests
 			Play.Start(Scene, data);
 			Assert.Equal(new Color(0.828f, 0.628f, 0.96f), Play.Script<Renderer>("Brzuch1").material.color);
 
-			// A new day resets the best; one processor: no light, no sounds, the banner at game over.
+			// A new day resets the best; one processor: no light, no sounds, the banner hidden in a round.
 			PlayerPrefs.SetString("TimeLastRun", "01/01/2020");
 			Engine.ProcessorCount = 1;
 			s = new Session(Scene, data);
 			Assert.Equal((0, 0), (Minion().HighScores, PlayerPrefs.GetInt("HighScores")));
 			Assert.False(Play.Script<Light>("Point light").enabled);
-			Assert.Equal(new[] { "ad: banner hidden", "ad: banner shown" }, s.Run("click START", "trigger Score", "collide Plot").Where(l => !l.Contains("interstitial")));
+			Assert.Equal(new[] { "ad: banner shown", "ad: banner hidden", "ad: banner shown" }, s.Run("click START", "trigger Score", "collide Plot").Where(l => !l.Contains("interstitial")));
 		}
 
 		[Fact]
@@ -119,7 +119,7 @@ namespace Game.Tests
 		{
 			Session s = Play.Start(Scene);
 			MinionController m = Minion();
-			Assert.Contains("ad: banner shown", s.Run("click PLAYER", "wait 0.1", "type #1 Ab c!d-e_3<3:)xyz", "click MENU"));
+			Assert.Equal(2, s.Run("click PLAYER", "wait 0.1", "type #1 Ab c!d-e_3<3:)xyz", "click MENU").Count(l => l == "ad: banner shown"));
 			Assert.Equal(("Abcde_3<3", "Menu"), (PlayerPrefs.GetString("my_name"), m.Game));
 
 			s.Run("wait 0.1", "click PLAYER", "wait 0.1", "click #0", "wait 0.1", "click #6", "wait 0.1", "click #8", "wait 0.1", "click FPS");

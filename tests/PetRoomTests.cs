@@ -351,7 +351,7 @@ namespace Game.Tests
 		public void BannerShowsFor61SecondsWhileTheShitMenuIsClosed()
 		{
 			Session s = Room();
-			Assert.Equal(new[] { "ad: banner shown" }, s.Run("wait 60.9").Where(l => l.StartsWith("ad:")));
+			Assert.Equal(new[] { "ad: banner shown" }, s.Run("wait 60.9").Where(l => l.StartsWith("ad:")).Distinct());
 			Assert.Contains("ad: banner hidden", s.Run("wait 0.2"));
 			Assert.DoesNotContain("ad: banner shown", s.Run("hit shit", "wait 6"));
 			Assert.Contains("ad: banner shown", s.Run("hit bed", "wait 0.1"));

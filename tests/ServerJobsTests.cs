@@ -100,7 +100,7 @@ namespace Game.Tests
 			Assert.Equal((2, 2), (PlayerPrefs.GetInt("running"), PlayerPrefs.GetInt("running2")));
 
 			lines = First(data, null).Run("wait 7");
-			Assert.DoesNotContain(lines, l => l.StartsWith("url:") || l.StartsWith("ad:"));
+			Assert.DoesNotContain(lines, l => l.StartsWith("url:") || l.StartsWith("ad:") && l != "ad: banner shown");
 			Assert.Equal(0, Play.Script<Reklama_Zdalna>("Main").internet);
 			Assert.Equal((2, 2), (PlayerPrefs.GetInt("running"), PlayerPrefs.GetInt("running2")));
 		}
@@ -155,7 +155,7 @@ namespace Game.Tests
 			Assert.Contains("url: https://example.com/game", lines);
 
 			lines = Play.Start("city").Run("wait 10");
-			Assert.DoesNotContain(lines, l => l.StartsWith("url:") || l.StartsWith("ad:"));
+			Assert.DoesNotContain(lines, l => l.StartsWith("url:") || l.StartsWith("ad:") && l != "ad: banner shown");
 		}
 
 		[Fact]
@@ -168,11 +168,11 @@ namespace Game.Tests
 			using GameServer server = Serve(root);
 
 			Session city = Play.Start("city", proxy: Proxy(server));
-			Assert.Empty(city.Run("wait 9.9"));
+			Assert.Equal(new[] { "ad: banner shown" }, city.Run("wait 9.9"));
 			Assert.Equal(new[] { "url: https://example.com/city" }, city.Run("wait 20.2"));
 
 			Put(root, "ads-config.example/adds/timonscity_GPwait.txt", "-999");
-			Assert.Empty(Play.Start("city", proxy: Proxy(server)).Run("wait 60"));
+			Assert.Equal(new[] { "ad: banner shown" }, Play.Start("city", proxy: Proxy(server)).Run("wait 60"));
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace Player
 			for (int k = 1; k <= 4; k++) Make("Point Light" + k, 13 + 15 * k, 6).With<Light>();
 			GameObject pou = Make("Pou", 28);
 			pou.With<AudioSource>();
-			pou.With<GoogleMobileAdsDemoScript>().bannerAtStart = true;
+			pou.With<GoogleMobileAdsDemoScript>();
 			PouPetController pet = pou.With<PouPetController>();
 			pet.Pou = pou.transform;
 			foreach (FieldInfo f in typeof(PouPetController).GetFields())

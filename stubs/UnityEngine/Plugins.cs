@@ -7,10 +7,9 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 {
 	public bool bannerShown;
 	public bool interstitialLoaded;
-	/// <summary>The inspector's setting: the banner shows by itself when the scene starts (pet2 sets it).</summary>
-	public bool bannerAtStart;
 
-	public void Start() { if (bannerAtStart) ShowBanner(); }
+	/// <summary>The plug-in shows its banner by itself when the scene starts; the scripts only hide and show it again.</summary>
+	public void Start() { ShowBanner(); }
 	public void ShowBanner() { bannerShown = true; Engine.Log.Add("ad: banner shown"); }
 	public void HideBanner() { bannerShown = false; Engine.Log.Add("ad: banner hidden"); }
 	public void RequestInterstitial() { interstitialLoaded = true; Engine.Log.Add("ad: interstitial requested"); }
