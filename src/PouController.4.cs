@@ -304,6 +304,8 @@ game_starts+game_run+"\n"+
 playing_time+time_carre_pou+"m\n"+
 last_visit+durationSleepApp.Days.ToString("00")+"d, "+durationSleepApp.Hours.ToString("00")+"h "+durationSleepApp.Minutes.ToString("00")+"min\n"+
 "\n"+shit_clear+this.shit+"\n"+GOAL+goal_scores+"\n"+coin_found+find_coin+"\n"+mole_found+krecik_found+"\n"+bad_reply+bad_answer+"\n"+good_reply+good_answer+"", Butt_Black2);
+// Under the stats box: the server's list of pets into poul_save (getScores), scrolled by scrool.
+if(GUI.Button(new Rect(Screen.width*50/100,Screen.height*82/100,Screen.width*45/100,Screen.height*8/100),scores_text, Butt_Black)){StartCoroutine(getScores());StartCoroutine(scrool());}
 }
 
 // Wlacznik
@@ -485,8 +487,12 @@ if(I_buy_wasik==0 && I_buy_okularyR==0 && I_buy_okulary==0 && I_buy_okular==0 &&
 // BUY Czapka
 
 if(menu_shop_czapka==true){
-// Buying hat 1 turns off the other hats through czapka*_off and marks hat 1 as owned and worn.
-if(GUI.Button(new Rect (Screen.width*40/100, Screen.height*90/100-1.5f*demo_y, Screen.width*20/100,Screen.height*10/100), buy+"\n930$", Butt_Violet)){if(money<930){StartCoroutine(SayPoor());}else{money-=930;StartCoroutine(play_sound(cash_register));I_buy_czapka=1;I_have_czapka=1;czapka2_off();czapka3_off();czapka4_off();czapka5_off();czapka6_off();czapka7_off();czapka8_off();czapka9_off();czapka10_off();PlayerPrefs.SetInt ("I_buy_czapka",I_buy_czapka);PlayerPrefs.SetInt ("I_have_czapka",I_have_czapka);hack_save();StartCoroutine(say_to_me("wow.wav"));}}}
+// Buying hat 1, as hats 2 to 10 do, first clears every worn-hat flag (in memory and in PlayerPrefs),
+// then turns off the other hats through czapka*_off and marks hat 1 as owned and worn.
+if(GUI.Button(new Rect (Screen.width*40/100, Screen.height*90/100-1.5f*demo_y, Screen.width*20/100,Screen.height*10/100), buy+"\n930$", Butt_Violet)){if(money<930){StartCoroutine(SayPoor());}else{money-=930;StartCoroutine(play_sound(cash_register));
+I_have_czapka=0;I_have_czapka2=0;I_have_czapka3=0;I_have_czapka4=0;I_have_czapka5=0;I_have_czapka6=0;I_have_czapka7=0;I_have_czapka8=0;I_have_czapka9=0;I_have_czapka10=0;
+PlayerPrefs.SetInt ("I_have_czapka",0);PlayerPrefs.SetInt ("I_have_czapka2",0);PlayerPrefs.SetInt ("I_have_czapka3",0);PlayerPrefs.SetInt ("I_have_czapka4",0);PlayerPrefs.SetInt ("I_have_czapka5",0);PlayerPrefs.SetInt ("I_have_czapka6",0);PlayerPrefs.SetInt ("I_have_czapka7",0);PlayerPrefs.SetInt ("I_have_czapka8",0);PlayerPrefs.SetInt ("I_have_czapka9",0);PlayerPrefs.SetInt ("I_have_czapka10",0);
+I_buy_czapka=1;I_have_czapka=1;czapka2_off();czapka3_off();czapka4_off();czapka5_off();czapka6_off();czapka7_off();czapka8_off();czapka9_off();czapka10_off();PlayerPrefs.SetInt ("I_buy_czapka",I_buy_czapka);PlayerPrefs.SetInt ("I_have_czapka",I_have_czapka);hack_save();StartCoroutine(say_to_me("wow.wav"));}}}
 if(menu_shop_czapka2==true){
 // Buying any of hats 2 to 10 first clears every worn-hat flag, both in memory and in PlayerPrefs,
 // and then sets only the new hat as worn. This keeps a single hat on after a purchase.

@@ -83,8 +83,8 @@ public partial class PouController : MonoBehaviour
 	/// Runs after Main. Sets the device and time fields, reads back what this class saves (a key
 	/// that PlayerPrefs lacks leaves its field as it is), takes down the walls of the saved level,
 	/// counts the run, shows the HUD, and starts the internet and voice checks. Once the internet
-	/// is found, the profile the server holds for this device comes back (testCoins) and then this
-	/// one is sent.
+	/// is found, on the first run on this device the profile the server holds for it comes back
+	/// (testCoins) and the HUD shows it; then this one is sent.
 	/// </summary>
 	public virtual IEnumerator Start()
     {
@@ -93,7 +93,8 @@ public partial class PouController : MonoBehaviour
         LANGUAGE = Application.systemLanguage.ToString();
         TimeNow = System.DateTime.Now;
         if (!PlayerPrefs.HasKey("TimeInstall")) PlayerPrefs.SetString("TimeInstall", TimeNow.ToString());
-        TimeInstall = System.DateTime.Parse(PlayerPrefs.GetString("TimeInstall"));
+        string install = PlayerPrefs.GetString("TimeInstall");
+        if (!System.DateTime.TryParseExact(install, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out TimeInstall)) TimeInstall = System.DateTime.Parse(install);
         durationInstall = TimeNow - TimeInstall;
         if (PlayerPrefs.HasKey("TimeStop")) { TimeStop = System.DateTime.Parse(PlayerPrefs.GetString("TimeStop")); durationSleepApp = TimeNow - TimeStop; }
         food = PlayerPrefs.GetInt("food", food); health = PlayerPrefs.GetInt("health", health); play = PlayerPrefs.GetInt("play", play); money = PlayerPrefs.GetInt("money", money); energy = PlayerPrefs.GetInt("energy", energy);
@@ -117,7 +118,7 @@ public partial class PouController : MonoBehaviour
         yield return StartCoroutine(Internet_connection());
         if (internet == 1)
         {
-            yield return StartCoroutine(testCoins());
+            if (game_run == 1) { yield return StartCoroutine(testCoins()); GUI_Refresh(); }
             StartCoroutine(postScore(pou_name, pou_email, pou_password));
         }
     }

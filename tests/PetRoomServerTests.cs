@@ -62,11 +62,17 @@ namespace Game.Tests
 			Submission sent = server.Submissions.Last(x => x.Path == "/pou3d/pou_addscore2.php");
 			Assert.Equal(new[] { "Rex", "107", "1", "2", SystemInfo.deviceUniqueIdentifier, "English" },
 				new[] { "pou_name", "coins", "find_coin", "game_run", "Android_ID", "LANGUAGE" }.Select(sent.Get));
+			// A minion game on the new install keeps a row with its own TimeInstall: the profile comes from the pet's rows.
+			Play.Start("999999Flappy", second, 1, "127.0.0.1:" + server.Port).Run("click START", "trigger Score", "collide Plot", "wait 3");
 			Room(server, second).Run("wait 1");
 			Assert.Equal("Rex", Pet.pou_name);
 			Assert.Equal(107, Pet.money);
+			Assert.Equal("107", GameObject.Find("GUI_Money").GetComponent<GUIText>().text);
+			Assert.Equal(sent.Get("TimeInstall"), PlayerPrefs.GetString("TimeInstall"));
+			Room(server, second).Run("wait 1", "hit money");
+			Assert.Equal(new[] { 114, 2, 3 }, new[] { Pet.money, Pet.find_coin, Pet.game_run });
 			Room(server, second).Run("wait 1");
-			Assert.Equal(new[] { 107, 1, 3 }, new[] { Pet.money, Pet.find_coin, Pet.game_run });
+			Assert.Equal(new[] { 114, 2, 4 }, new[] { Pet.money, Pet.find_coin, Pet.game_run });
 
 			string held = Play.NewData();
 			File.WriteAllText(Path.Combine(held, "submissions.txt"), "scores.example/pou3d/pou_addscore2.php?pou_name=Low&coins=50&Android_ID=" + SystemInfo.deviceUniqueIdentifier + "\n");
@@ -80,18 +86,17 @@ namespace Game.Tests
 		{
 			using GameServer server = Serve();
 			Session s = Room(server);
-			s.Run("wait 1");
-			Pet.StartCoroutine(Pet.getScores());
+			s.Run("wait 1", "click BRAK IMIENIA", "click SCORES");
 			Assert.Equal("Loading Save", Saved);
 			s.Run("wait 0.1");
 			Assert.Equal("BRAK IMIENIA 100 0", Saved);
 			Assert.Equal(Saved, Pet.serwer);
+			Assert.Equal(0.15f, GameObject.Find("poul_save").transform.position.y);
 
 			s = Room(server);
-			s.Run("wait 1");
+			s.Run("wait 1", "click BRAK IMIENIA");
 			server.Stop();
-			Pet.StartCoroutine(Pet.getScores());
-			s.Run("wait 0.1");
+			s.Run("click SCORES", "wait 0.1");
 			Assert.StartsWith("INTERNET ERROR", Saved);
 		}
 	}

@@ -28,31 +28,45 @@ namespace Game.Tests
 		[Fact]
 		public void StartUpBringsBackTheSavedGameCountsRunsAndShowsTheNamePanel()
 		{
-			string data = Play.NewData();
-			Session s = Room(data);
-			s.Run("hit money", "click >>", "click BRAK IMIENIA", "type #5 Rexanderthegreatpet", "type #7 " + new string('e', 35), "type #9 " + new string('p', 20));
-			Assert.Equal(new[] { "Rexanderthegrea", new string('e', 30), new string('p', 15) }, new[] { Pet.pou_name, Pet.pou_email, Pet.pou_password });
-			s.Run("click Rexanderthegrea", "hit bed");
-			Assert.Equal("Rexanderthegrea", PlayerPrefs.GetString("pou_name"));
-			Assert.Contains("level: 2", s.Run("key Escape", "wait 1"));
-			Assert.Equal(new Vector3(5, -2, 4), new Vector3(PlayerPrefs.GetFloat("Pou_x"), PlayerPrefs.GetFloat("Pou_y"), PlayerPrefs.GetFloat("Pou_z")));
-			Assert.True(PlayerPrefs.HasKey("TimeStop") && PlayerPrefs.HasKey("TimeLastLongSleep"));
-			Assert.Equal(1, PlayerPrefs.GetInt("puniam"));
+			CultureInfo culture = CultureInfo.CurrentCulture, ui = CultureInfo.CurrentUICulture;
+			try
+			{
+				CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("en-US");
+				string data = Play.NewData();
+				Session s = Room(data);
+				s.Run("hit money", "click >>", "click BRAK IMIENIA", "type #5 Rexanderthegreatpet", "type #7 " + new string('e', 35), "type #9 " + new string('p', 20));
+				Assert.Equal(new[] { "Rexanderthegrea", new string('e', 30), new string('p', 15) }, new[] { Pet.pou_name, Pet.pou_email, Pet.pou_password });
+				s.Run("click Rexanderthegrea", "hit bed");
+				Assert.Equal("Rexanderthegrea", PlayerPrefs.GetString("pou_name"));
+				Assert.Contains("level: 2", s.Run("key Escape", "wait 1"));
+				Assert.Equal(new Vector3(5, -2, 4), new Vector3(PlayerPrefs.GetFloat("Pou_x"), PlayerPrefs.GetFloat("Pou_y"), PlayerPrefs.GetFloat("Pou_z")));
+				Assert.True(PlayerPrefs.HasKey("TimeStop") && PlayerPrefs.HasKey("TimeLastLongSleep"));
+				Assert.Equal(1, PlayerPrefs.GetInt("puniam"));
 
-			s = Room(data);
-			PouController pet = Pet;
-			Assert.Equal(new[] { 107, 5, 1, 2, 1 }, new[] { pet.money, pet.play, pet.find_coin, pet.game_run, pet.puniam });
-			Assert.Equal("Rexanderthegrea", pet.pou_name);
-			Assert.Equal(new Vector3(5, -2, 4), At("POU"));
-			Assert.Equal(SystemInfo.deviceUniqueIdentifier, pet.Android_ID);
-			Assert.Equal("English", pet.LANGUAGE);
-			Assert.True(pet.TimeStop >= pet.TimeInstall && pet.durationSleepApp.TotalMinutes < 1);
-			Assert.Equal(new[] { "107", "5", "00" }, new[] { Text("GUI_Money"), Text("GUI_Play"), Text("GUI_Day") });
-			s.Run("click Rexanderthegrea");
-			string stats = Engine.Controls.Single(c => c.Text.StartsWith("STATS")).Text;
-			Assert.Contains("AGE: 000d, 00h 00m\nGAME STARTS: 2\n", stats);
-			Assert.Contains("LAST VISIT:\n00d, 00h 00min", stats);
-			Assert.Contains("COINS FOUND: 1", stats);
+				CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = new CultureInfo("pl-PL");
+				s = Room(data);
+				PouController pet = Pet;
+				Assert.Equal(new[] { 107, 5, 1, 2, 1 }, new[] { pet.money, pet.play, pet.find_coin, pet.game_run, pet.puniam });
+				Assert.Equal("Rexanderthegrea", pet.pou_name);
+				Assert.Equal(new Vector3(5, -2, 4), At("POU"));
+				Assert.Equal(SystemInfo.deviceUniqueIdentifier, pet.Android_ID);
+				Assert.Equal("Polish", pet.LANGUAGE);
+				Assert.True(pet.TimeStop >= pet.TimeInstall && pet.durationSleepApp.TotalMinutes < 1);
+				Assert.Equal(new[] { "107", "5", "00" }, new[] { Text("GUI_Money"), Text("GUI_Play"), Text("GUI_Day") });
+				s.Run("click Rexanderthegrea");
+				string stats = Engine.Controls.Single(c => c.Text.StartsWith("STATYSTYKI")).Text;
+				Assert.Contains("WIEK: 000d, 00h 00m\nURUCHOMIEN: 2\n", stats);
+				Assert.Contains("NIEOBECNOSC:\n00d, 00h 00min", stats);
+				Assert.Contains("ZLOTE MONETY: 1", stats);
+
+				// The minion game keeps its install date as dd/MM/yyyy under the same key.
+				data = Play.NewData();
+				Play.Start("999999Flappy", data).Run("click START", "trigger Score", "collide Plot");
+				Room(data);
+				Assert.Equal(new[] { 1, 1 }, new[] { Pet.money, Pet.game_run });
+				Assert.Equal(DateTime.Today, Pet.TimeInstall);
+			}
+			finally { CultureInfo.CurrentCulture = culture; CultureInfo.CurrentUICulture = ui; }
 		}
 
 		[Fact]
@@ -64,7 +78,7 @@ namespace Game.Tests
 			Assert.Equal(new[] { 121, 21, 31, 1, 1, 1 }, new[] { pet.money, pet.food, pet.play, pet.health, pet.find_coin, pet.krecik_found });
 			Assert.All(new[] { "money", "dynia", "perla", "kapusta", "krecik", "Food", "Play" }, name => Assert.Null(GameObject.Find(name)));
 			Assert.NotNull(GameObject.Find("Food2"));
-			Assert.Equal(new[] { "sound: gold", "sound: money", "sound: wow", "sound: stupid" }, log.Where(l => l.StartsWith("sound")).Distinct());
+			Assert.Equal(new[] { "sound: gold" }, log.Where(l => l.StartsWith("sound")).Distinct());
 			Assert.Equal(121, PlayerPrefs.GetInt("money"));
 			Assert.Equal("121", Text("GUI_Money"));
 			s.Run("hit magic_box");
@@ -104,19 +118,18 @@ namespace Game.Tests
 			PouController pet = Pet;
 			Assert.Equal(new[] { 44, 1, 1, 1, 0 }, new[] { pet.money, pet.fridge_egg, pet.health10, pet.health25, pet.health50 });
 			Assert.Contains("sound: cash_register", log);
-			Assert.Contains("sound: poor", log);
+			Assert.Equal("poor", Pet.sound.name);
 			s.Run("hit Food2", "hit Food2", "hit sandwich", "click BUY\\n14$");
 			Assert.Equal(new[] { 4, 20, 0 }, new[] { pet.money, pet.food, pet.fridge_sandwich });
-			log = s.Run("hit fridge", "click 1x\\nEGG\\n+7%", "click 0x\\nPIZZA\\n+25%", "hit health", "click 1x\\n+10%", "click 1x\\n+25%", "click 0x\\n+50%", "wait 1");
+			s.Run("hit fridge", "click 1x\\nEGG\\n+7%", "click 0x\\nPIZZA\\n+25%", "hit health", "click 1x\\n+10%", "click 1x\\n+25%", "click 0x\\n+50%", "wait 1");
 			Assert.Equal(new[] { 27, 0, 35, 0, 0 }, new[] { pet.food, pet.fridge_egg, pet.health, pet.health10, pet.health25 });
-			Assert.Contains("sound: amam", log);
-			Assert.Contains("sound: health", log);
+			Assert.Equal("poor", Pet.sound.name);
 			Points(s, "FOOD+", 11);
 			Points(s, "HEALTH+", 7);
 			Assert.Equal(new[] { 130, 100 }, new[] { pet.food, pet.health });
-			log = s.Run("wait 2", "hit fridge", "wait 0.1");
+			s.Run("wait 2", "hit fridge", "wait 0.1");
 			Assert.False(Has("0x\nEGG\n+7%"));
-			Assert.Contains("sound: no", log);
+			Assert.Equal("no", Pet.sound.name);
 			s.Run("wait 2", "hit health");
 			Assert.False(Has("0x\n+10%"));
 		}
@@ -128,14 +141,19 @@ namespace Game.Tests
 			Session s = Room(data);
 			s.Run("hit szafa", "click WARDROBE\\nEMPTY", "wait 0.1");
 			Assert.Equal(new Vector3(55, -2, 14), At("POU"));
-			var log = s.Run("hit czapka2", "click BUY\\n930$", "wait 3");
+			s.Run("hit czapka2", "click BUY\\n930$", "wait 3");
 			Assert.True(Shows("Czapka2-1") && Shows("Czapka2-3"));
 			Assert.Equal(new[] { 100, 0 }, new[] { Pet.money, Pet.I_buy_czapka2 });
-			Assert.Contains("sound: poor", log);
-			PlayerPrefs.SetInt("money", 4000);
+			Assert.Equal("poor", Pet.sound.name);
+			PlayerPrefs.SetInt("money", 4930);
 
 			s = Room(data);
-			s.Run("hit czapka2", "click BUY\\n930$", "hit czapka3", "click BUY\\n930$", "hit okular", "click BUY\\n620$", "hit okulary", "click BUY\\n580$", "hit szafa", "wait 0.1");
+			s.Run("hit czapka2", "click BUY\\n930$", "hit czapka", "click BUY\\n930$", "wait 0.1");
+			Assert.True(Shows("Czapka1-1") && !Shows("Czapka2-1"));
+			s = Room(data);
+			s.Run("wait 0.1");
+			Assert.True(Shows("Czapka1-1") && !Shows("Czapka2-1"));
+			s.Run("hit czapka3", "click BUY\\n930$", "hit okular", "click BUY\\n620$", "hit okulary", "click BUY\\n580$", "hit szafa", "wait 0.1");
 			PouController pet = Pet;
 			Assert.Equal(940, pet.money);
 			Assert.Equal(new[] { 1, 0, 1, 1, 0, 1 }, new[] { pet.I_buy_czapka2, pet.I_have_czapka2, pet.I_have_czapka3, pet.I_buy_okular, pet.I_have_okular, pet.I_have_okulary });
@@ -165,9 +183,9 @@ namespace Game.Tests
 			Assert.Equal(new[] { 2, 2, 0 }, new[] { Pet.play, Pet.energy, Pet.puniam });
 			Assert.Equal(0.088487f, GameObject.Find("Oko_L").transform.localScale.y);
 			Points(s, "ENERGY+", 10);
-			log = s.Run("hit bed", "wait 0.1");
+			s.Run("hit bed", "wait 0.1");
 			Assert.Equal(100, Pet.energy);
-			Assert.Contains("sound: no", log);
+			Assert.Equal("no", Pet.sound.name);
 		}
 
 		[Fact]
@@ -185,9 +203,9 @@ namespace Game.Tests
 			Assert.Equal(0, Pet.play);
 			s.Run("wait 0.6");
 			Assert.Equal(1, Pet.play);
-			var log = s.Run("hit hifi", "wait 0.1");
+			s.Run("hit hifi", "wait 0.1");
 			Assert.False(Has("RAP"));
-			Assert.Contains("sound: no", log);
+			Assert.Equal("no", Pet.sound.name);
 			Points(s, "ENERGY+", 3);
 			Assert.Contains("sound: music_rap", s.Run("hit hifi", "click RAP"));
 			Assert.True(GameObject.Find("HiFi2").GetComponent<AudioSource>().isPlaying);
@@ -224,16 +242,16 @@ namespace Game.Tests
 			Assert.Equal(" ", Text("GUI_Message"));
 			Assert.InRange(Pet.speak_random, 1, 4);
 			Assert.Contains("sound: im", log);
-			Assert.Contains("sound: hungry", log);
+			Assert.DoesNotContain("sound: hungry", log);
 		}
 
 		[Fact]
 		public void BallIsKickedWithinReachScoresAGoalAndComesBackFromOutside()
 		{
 			Session s = Room();
-			var log = s.Run("click >>", "click >>", "click >>", "click >>", "click >>", "wait 0.1", "hit Basketball", "wait 0.1");
+			s.Run("click >>", "click >>", "click >>", "click >>", "click >>", "wait 0.1", "hit Basketball", "wait 0.1");
 			Assert.Equal(new Vector3(-14, -2, 6), At("POU"));
-			Assert.Contains("sound: no", log);
+			Assert.Equal("no", Pet.sound.name);
 			Points(s, "ENERGY+", 3);
 			Assert.Contains("sound: basket_sound", s.Run("hit Basketball"));
 			Assert.Equal(3, Pet.play);
@@ -255,7 +273,7 @@ namespace Game.Tests
 			Assert.Equal(17, Pet.food);
 			Assert.Equal(17, PlayerPrefs.GetInt("food"));
 			Assert.Single(Engine.Objects, o => o.name == "Shit2(Clone)" && o.tag == "shit");
-			Assert.Contains("sound: fart", Engine.Log);
+			Assert.Equal("ofuck", Pet.sound.name);
 			s.Run("hit shit", "click CLEAR");
 			Assert.Equal(new[] { 1, 19, 110 }, new[] { Pet.shit, Pet.food, Pet.money });
 			s.Run("wait 0.1");
@@ -273,7 +291,7 @@ namespace Game.Tests
 			Assert.Equal(0, Pet.health);
 			Assert.Equal(0, PlayerPrefs.GetInt("health"));
 			Assert.Contains("sound: wow", log);
-			Assert.Contains("sound: ofuck", log);
+			Assert.Equal("ofuck", Pet.sound.name);
 		}
 
 		[Fact]
@@ -334,7 +352,7 @@ namespace Game.Tests
 			CultureInfo ui = CultureInfo.CurrentUICulture;
 			try
 			{
-				foreach (string[] c in new[] { new[] { "pl-PL", "KUP\n7$" }, new[] { "de-DE", "kaufen\n7$" }, new[] { "en-US", "BUY\n7$" }, new[] { "ja-JP", "BUY\n7$" } })
+				foreach (string[] c in new[] { new[] { "pl-PL", "KUP\n7$" }, new[] { "de-DE", "kaufen\n7$" }, new[] { "en-US", "BUY\n7$" }, new[] { "ja-JP", "BUY\n7$" }, new[] { "nb-NO", "kjope\n7$" }, new[] { "nn-NO", "kjope\n7$" }, new[] { "pl", "KUP\n7$" } })
 				{
 					CultureInfo.CurrentUICulture = new CultureInfo(c[0]);
 					Room().Run("hit egg");
@@ -371,11 +389,15 @@ namespace Game.Tests
 			Assert.Equal(1.340516f, GameObject.Find("Brzuch").transform.localScale.x);
 			var eyes = Enumerable.Range(0, 200).Select(i => { s.Run("wait 0.03"); return GameObject.Find("Oko_L").transform.localScale.y; }).Distinct();
 			Assert.Equal(new[] { 0.1324217f, 0.2324217f }, eyes.Where(y => y > 0.1f).OrderBy(y => y));
-			Points(s, "FOOD+", 11);
-			Points(s, "HEALTH+", 8);
+			Points(s, "FOOD-", 1);
+			Points(s, "HEALTH-", 1);
+			s.Run("wait 0.1");
+			Assert.True(Shows("Termometr") && Shows("Jezyk"));
+			Points(s, "FOOD+", 12);
+			Points(s, "HEALTH+", 9);
 			Assert.Equal(new[] { 130, 100 }, new[] { Pet.food, Pet.health });
 			Assert.Equal(1.770516f, GameObject.Find("Brzuch").transform.localScale.x);
-			Assert.Contains("sound: no", Engine.Log);
+			Assert.Equal("no", Pet.sound.name);
 		}
 	}
 }

@@ -240,11 +240,11 @@ namespace Server
             Console.WriteLine("submission: " + s);
         }
 
-        /// <summary>FIELD of the newest kept submission from the same Android_ID that carries FIELD.</summary>
+        /// <summary>FIELD of the newest kept profile (pou_addscore2.php) from the same Android_ID that carries FIELD.</summary>
         string Search(string androidId, string field)
         {
             if (androidId == null) return "";
-            Submission found = Submissions.LastOrDefault(s => s.Get("Android_ID") == androidId && s.Get(field) != null);
+            Submission found = Submissions.LastOrDefault(s => s.Path.EndsWith("pou_addscore2.php") && s.Get("Android_ID") == androidId && s.Get(field) != null);
             return found == null ? "" : found.Get(field);
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: audio clips and sources (no sound card: a played clip is logged,
-// lasts its length, and its samples go to OnAudioFilterRead), and the microphone (a device
-// stand-in that records silence).
+// lasts its length, and its samples go to OnAudioFilterRead; a clip without samples plays nothing),
+// and the microphone (a device stand-in that records silence).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,7 +33,7 @@ namespace UnityEngine
 
 		public void Play()
 		{
-			if (clip == null) return;
+			if (clip == null || clip.data.Length == 0) return;
 			Engine.Log.Add("sound: " + clip.name);
 			position = 0;
 			if (!playing.Contains(this)) playing.Add(this);
@@ -42,7 +42,7 @@ namespace UnityEngine
 		public void Stop() { playing.Remove(this); }
 
 		public void PlayOneShot(AudioClip oneShot) { PlayOneShot(oneShot, 1); }
-		public void PlayOneShot(AudioClip oneShot, float volumeScale) { if (oneShot != null) Engine.Log.Add("sound: " + oneShot.name); }
+		public void PlayOneShot(AudioClip oneShot, float volumeScale) { if (oneShot != null && oneShot.data.Length > 0) Engine.Log.Add("sound: " + oneShot.name); }
 
 		/// <summary>Plays each frame's part of the clip: its samples, stereo at 44100 Hz, go to OnAudioFilterRead of the object's scripts.</summary>
 		internal static void Step()

@@ -1,9 +1,12 @@
 // Stand-in for the Unity engine: the host's side. It loads scenes that the host builds in code,
 // sends the scripts their messages by name, runs frames on a simulated clock, steps coroutines,
-// records the GUI and takes the host's input (keys, taps, clicks, typing, touches).
+// records the GUI and takes the host's input (keys, taps, clicks, typing, touches). The scripts run
+// under the invariant culture, so the dates and numbers they write and read back do not depend on
+// the locale; Application.systemLanguage still follows it (the UI culture).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 
@@ -67,6 +70,7 @@ namespace UnityEngine
 			objects.Clear(); coroutines.Clear(); toDestroy.Clear(); AudioSource.playing.Clear();
 			Time.timeScale = 1; GUI.Reset(); RenderSettings.skybox = null;
 			LoadedScene = name;
+			CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 			build();
 			foreach (GameObject o in objects.ToList()) Loaded(o);
 		}

@@ -35,13 +35,15 @@ namespace UnityEngine
 		public static void OpenURL(string url) { Engine.Log.Add("url: " + url); }
 		public static void Quit() { Engine.Quit(); }
 
-		/// <summary>The process's UI culture (LANG), by Unity's language names.</summary>
+		/// <summary>The process's UI culture (LANG, LC_ALL), by Unity's language names: a culture's language, nb and nn as Norwegian.</summary>
 		public static SystemLanguage systemLanguage
 		{
 			get
 			{
-				string english = CultureInfo.CurrentUICulture.Parent.EnglishName;
-				if (CultureInfo.CurrentUICulture.Name.StartsWith("zh")) return SystemLanguage.Chinese;
+				CultureInfo ui = CultureInfo.CurrentUICulture;
+				string english = (ui.IsNeutralCulture ? ui : ui.Parent).EnglishName;
+				if (ui.Name.StartsWith("zh")) return SystemLanguage.Chinese;
+				if (ui.TwoLetterISOLanguageName == "nb" || ui.TwoLetterISOLanguageName == "nn") return SystemLanguage.Norwegian;
 				SystemLanguage language;
 				return Enum.TryParse(english, out language) ? language : SystemLanguage.English;
 			}
