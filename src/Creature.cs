@@ -96,7 +96,7 @@ public class Creature : MonoBehaviour {
 		
 		if (one_jump == 0) {
 			one_jump = 1;
-			GetComponent<Rigidbody>().AddForce (0, 900, 0, (ForceMode)500);
+			GetComponent<Rigidbody>().AddForce (0, 900, 0, ForceMode.Force);
 			yield return new WaitForSeconds(1);
 			one_jump = 0;
 			

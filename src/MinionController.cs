@@ -159,7 +159,7 @@ przezroczyste(0,0,0,0);
 	
 // The date string is day-precision, so the comparison and the ranking query both work per calendar
 // day.
-showtime = DateTime.Now.ToString("dd/MM/yyyy");
+showtime = DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 	
 // Read the stored date before it is overwritten later in Start, otherwise the same-day comparison
 // always matches.
@@ -182,7 +182,7 @@ HighScores = PlayerPrefs.GetInt("HighScores");
 
 if(!PlayerPrefs.HasKey("TimeInstall")){
 	
-TimeInstall = System.DateTime.Now.ToString("dd/MM/yyyy");
+TimeInstall = System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 PlayerPrefs.SetString("TimeInstall",TimeInstall);		
 	
 }else TimeInstall = PlayerPrefs.GetString("TimeInstall");	
@@ -205,7 +205,7 @@ PlayerPrefs.SetString("city",city);
 
 
 	
-TimeLastRun = System.DateTime.Now.ToString("dd/MM/yyyy");
+TimeLastRun = System.DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
 PlayerPrefs.SetString("TimeLastRun",TimeLastRun);	
 	
 	
@@ -438,6 +438,7 @@ admob.HideBanner();
 	
 GetComponent<AudioSource>().Stop();			
 GetComponent<AudioSource>().Play();
+admob.HideBanner();
 }	
 		
 przezroczyste(0,0,0,0);
@@ -658,7 +659,7 @@ if (GUI.Button (new Rect (Screen.width*60/100,Screen.height*35/100,Screen.width*
 	
 if (GUI.Button (new Rect (Screen.width*60/100,Screen.height*40/100,Screen.width*38/100,Screen.height*5/100),""+jump_ios.ToString("f1")+"-0.1" ,BUTTON_STYLE)) {
 				
-			jump_ios = jump_ios-0.1f;
+			jump_ios = Mathf.Max(0.1f, jump_ios-0.1f);
 				
 	}
 

@@ -283,11 +283,11 @@ public partial class PouController : MonoBehaviour
     public IEnumerator learn_word(string file)
     {
         bool afu = true;
-        // The path is set before the mic_on check, so pstrFilename changes even when a recording
-        // is already running and this call does nothing else.
-        pstrFilename = Application.temporaryCachePath + "/" + file;
+        // The path is set only when this call records, so a call during a recording does not
+        // change the file name of the save under way.
         if (mic_on == afu)
         {
+            pstrFilename = Application.temporaryCachePath + "/" + file;
             mic_on = false;
             float time = 2.5f;
             GameObject.Find("Tablica-say").GetComponent<Renderer>().enabled = true;

@@ -167,9 +167,9 @@ GameObject.Find("GUI_Test1").transform.position=testPosition;
 // The last line puts wczoraj next to today's day of the month so the two can be compared by eye.
 var wywal = ("install "+TimeInstall+"\nnow "+TimeNow+"\nstop-"+TimeStop+"\n"+"sleepAp "+durationSleepApp+"\ndurationInstall "+durationInstall+"\nfoodlost:"+foodlost+" , healthlost:"+healthlost+", playlost:"+playlost+", energylost: "+energylost+"\n"+wczoraj+"="+TimeNow.Day+"");
 
-// BACK blanks the GUIText on GUI_Test1 before leaving. Unlike the other BACK buttons, it leaves
-// menu_secret_kind unchanged.
-if(GUI.Button(new Rect (Screen.width*0/100, Screen.height*0/100, Screen.width*20/100,Screen.height*10/100), "BACK", Butt_Black2)){GameObject.Find("GUI_Test1").GetComponent<GUIText>().text="";menu_secret="menu";}
+// BACK blanks the GUIText on GUI_Test1 before leaving, and clears menu_secret_kind as the other
+// BACK buttons do.
+if(GUI.Button(new Rect (Screen.width*0/100, Screen.height*0/100, Screen.width*20/100,Screen.height*10/100), "BACK", Butt_Black2)){GameObject.Find("GUI_Test1").GetComponent<GUIText>().text="";menu_secret="menu";menu_secret_kind="";}
 
 // This button is used as a text display only; its click result is ignored.
 GUI.Button(new Rect (Screen.width*0/100, Screen.height*25/100, Screen.width*80/100,Screen.height*40/100), wywal);
@@ -731,7 +731,7 @@ if(say_word==1){
  if(GUI.Button(new Rect (Screen.width*75/100, Screen.height*50/100-demo_y, Screen.width*25/100,Screen.height*10/100), I_NEED, Butt_Green)){StartCoroutine(learn_word("ineed.wav"));hack_save();learn_on=false;}
  if(GUI.Button(new Rect (Screen.width*75/100, Screen.height*40/100-demo_y, Screen.width*25/100,Screen.height*10/100), HEALTH, Butt_Green)){StartCoroutine(learn_word("health.wav"));hack_save();learn_on=false;}
  if(GUI.Button(new Rect (Screen.width*75/100, Screen.height*60/100-demo_y, Screen.width*25/100,Screen.height*10/100), MONEY, Butt_Green)){StartCoroutine(learn_word("money.wav"));hack_save();learn_on=false;}
-}else{main_menu=1;}}//learn
+}}else{main_menu=1;}//learn
 
 }
 }

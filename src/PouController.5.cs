@@ -124,8 +124,12 @@ public partial class PouController : MonoBehaviour
 	public virtual System.Collections.IEnumerator postScore(object pou_name, object pou_email, object pou_password) {
 		int full = (int)(1);
 		if (demo == (int)(1)) full = (int)(0);
-		string highscore_url = (addScoreUrl + "pou_name=") + WWW.EscapeURL((string)(pou_name)) + "&pou_email=" + WWW.EscapeURL((string)(pou_email)) + "&pou_password=" + WWW.EscapeURL((string)(pou_password)) + "&device=" + WWW.EscapeURL(device) + "&coins=" + money + "&day=" + durationInstall.Days + "&hour=" + durationInstall.Hours + "&minutes=" + durationInstall.Minutes + "&level=" + level + "&full=" + full + "&buy1=" + buy1 + "&buy2=" + buy2 + "&buy3=" + buy3 + "&buy4=" + buy4 + "&buy5=" + buy5 + "&buy6=" + buy6 + "&buy7=" + buy7 + "&buy8=" + buy8 + "&buy9=" + buy9 + "&buy10=" + buy10 + "&Android_ID=" + WWW.EscapeURL(Android_ID) + "&LANGUAGE=" + WWW.EscapeURL(LANGUAGE) + "&TimeInstall=" + WWW.EscapeURL(TimeInstall.ToString()) + "&game_run=" + game_run + "&time_carre_pou=" + time_carre_pou + "&bad_answer=" + bad_answer + "&good_answer=" + good_answer + "&goal_scores=" + goal_scores + "&find_coin=" + find_coin + "&krecik_found=" + krecik_found + "&shit=" + shit;
-		WWW hs_post = new WWW(highscore_url);
+		string highscore_url = (addScoreUrl + "pou_name=") + WWW.EscapeURL((string)(pou_name)) + "&device=" + WWW.EscapeURL(device) + "&coins=" + money + "&day=" + durationInstall.Days + "&hour=" + durationInstall.Hours + "&minutes=" + durationInstall.Minutes + "&level=" + level + "&full=" + full + "&buy1=" + buy1 + "&buy2=" + buy2 + "&buy3=" + buy3 + "&buy4=" + buy4 + "&buy5=" + buy5 + "&buy6=" + buy6 + "&buy7=" + buy7 + "&buy8=" + buy8 + "&buy9=" + buy9 + "&buy10=" + buy10 + "&Android_ID=" + WWW.EscapeURL(Android_ID) + "&LANGUAGE=" + WWW.EscapeURL(LANGUAGE) + "&TimeInstall=" + WWW.EscapeURL(TimeInstall.ToString()) + "&game_run=" + game_run + "&time_carre_pou=" + time_carre_pou + "&bad_answer=" + bad_answer + "&good_answer=" + good_answer + "&goal_scores=" + goal_scores + "&find_coin=" + find_coin + "&krecik_found=" + krecik_found + "&shit=" + shit;
+		// The account goes in the posted form, not in the address that servers log.
+		WWWForm account = new WWWForm();
+		account.AddField("pou_email", (string)(pou_email));
+		account.AddField("pou_password", (string)(pou_password));
+		WWW hs_post = new WWW(highscore_url, account);
 		yield return hs_post;
 		if (!string.IsNullOrEmpty(hs_post.error)) print("There was an error posting the high score: " + hs_post.error);
 	}

@@ -11,7 +11,7 @@ using UnityEngine;
 		public virtual void Main() {		
 // The query string is appended straight after this value, so the trailing ? must stay. Without it
 // the first parameter would run into the file name.
-addScoreUrl = "http://scores.example/pou3d/pou_addscore2.php?";  // be sure to add a ? to your url
+addScoreUrl = "https://scores.example/pou3d/pou_addscore2.php?";  // be sure to add a ? to your url
 highscoreUrl = "http://scores.example/pou3d/pou_name2.php"; 
 // No language block below touches the profile fields, so this default name is the same on every
 // device.
@@ -464,7 +464,7 @@ if(Application.systemLanguage.ToString() == "Dutch")
 
 			game_starts = "spel start: ";
 			playing_time = "spelen tijd: ";
-			last_visit = "afwezigheid\n:";
+			last_visit = "afwezigheid:\n";
 			bad_reply = "slecht antwoord: "; 
 			good_reply = "goed antwoord: "; 
 			GOAL = "doel: ";
@@ -560,8 +560,7 @@ if(Application.systemLanguage.ToString() == "Dutch")
 /******************************* HUNGARIAN ***********************************/		
 	if(Application.systemLanguage.ToString() == "Hungarian")
 		{
-			// This prefix has no space after the colon, so the appended value follows it directly.
-			AGE = "eletkor:";
+			AGE = "eletkor: ";
 			buy = "MEGVESZ";
 			CYLINDER = "CILINDER";
             	        CILIA = "SZEMPILLA";
@@ -827,9 +826,7 @@ if(Application.systemLanguage.ToString() == "Lithuanian")
 			last_visit = "fravar:\n";
 			bad_reply = "darlig svar: "; 
 			good_reply = "god svar: "; 
-			// This goal label has no ": " separator, unlike the other languages, so the value is
-			// appended right after the word.
-			GOAL = "mal";
+			GOAL = "mal: ";
 			coin_found = "gullmynter: ";
 			mole_found = "foflekker: ";
 			shit_clear = "dritt klart: ";	

@@ -37,11 +37,11 @@ public partial class PouController : MonoBehaviour
 
     IEnumerator poop(string fileName)
     {
-    // The path is set even when recording is already running, so a second call changes
-    // pstrFilename for the save under way.
-    pstrFilename = Application.temporaryCachePath +"/"+ fileName;
+    // The path is set only when this call records, so a call during a recording does not
+    // change pstrFilename for the save under way.
         if (mic_on == true)
         {
+        pstrFilename = Application.temporaryCachePath +"/"+ fileName;
         mic_on = false;
        
         float recordSeconds = 2.5f;

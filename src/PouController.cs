@@ -94,7 +94,7 @@ public partial class PouController : MonoBehaviour
         TimeNow = System.DateTime.Now;
         if (!PlayerPrefs.HasKey("TimeInstall")) PlayerPrefs.SetString("TimeInstall", TimeNow.ToString());
         string install = PlayerPrefs.GetString("TimeInstall");
-        if (!System.DateTime.TryParseExact(install, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out TimeInstall)) TimeInstall = System.DateTime.Parse(install);
+        if (!System.DateTime.TryParseExact(install, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out TimeInstall)) TimeInstall = System.DateTime.Parse(install);
         durationInstall = TimeNow - TimeInstall;
         if (PlayerPrefs.HasKey("TimeStop")) { TimeStop = System.DateTime.Parse(PlayerPrefs.GetString("TimeStop")); durationSleepApp = TimeNow - TimeStop; }
         food = PlayerPrefs.GetInt("food", food); health = PlayerPrefs.GetInt("health", health); play = PlayerPrefs.GetInt("play", play); money = PlayerPrefs.GetInt("money", money); energy = PlayerPrefs.GetInt("energy", energy);
@@ -404,9 +404,8 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             // The volume is divided by this object's AudioSource volume, which offsets that
             // source's own volume level.
             ball2.GetComponent<AudioSource>().PlayOneShot(play_sound_mp3, 0.5f / GetComponent<AudioSource>().volume);
-            // The wait uses the clip on this object's AudioSource, not the clip just assigned to
-            // ball2.
-            yield return new WaitForSeconds(GetComponent<AudioSource>().clip.length);
+            // The wait lasts the clip just played on ball2.
+            yield return new WaitForSeconds(play_sound_mp3.length);
             one_play_sound = true;
         }
 
@@ -823,6 +822,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
                 {
                     StartCoroutine(SayNo());
                     sleep_now = false;
+                    Zzz.GetComponent<Renderer>().enabled = false;
                 }
                 else
                 {
@@ -839,8 +839,8 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             }
             else sleep_now = false;
 
-            // The bed block runs after the deck chair block. Its else branch hides Zzz and clears
-            // sleep_now on every non-bed hit, including a lezak hit.
+            // The bed block runs after the deck chair block. Its else branch clears sleep_now on
+            // every non-bed hit, and hides Zzz on every hit but the deck chair's, which set it above.
             if (hit.gameObject.tag == "bed")
             {
                 if (energy == 100) StartCoroutine(SayNo());
@@ -855,7 +855,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             }
             else
             {
-                Zzz.GetComponent<Renderer>().enabled = false;
+                if (hit.gameObject.tag != "lezak") Zzz.GetComponent<Renderer>().enabled = false;
                 sleep_now = false;
                 puniam = 0;
             }

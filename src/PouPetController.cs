@@ -428,7 +428,7 @@ public class PouPetController : MonoBehaviour
 		one_vibr = true;
 		oneSayNo = true;
 		oneSayPoor = true;
-		on = true;
+		on = false;
 		EGG = "EGG";
 		SANDWICH = "SANDWICH";
 		BURGER = "BURGER";
@@ -463,7 +463,7 @@ public class PouPetController : MonoBehaviour
 			PlayerPrefs.SetString("TimeInstall", TimeNow.ToString());
 		}
 		string install = PlayerPrefs.GetString("TimeInstall");
-		if (!DateTime.TryParseExact(install, "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out TimeInstall))
+		if (!DateTime.TryParseExact(install, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out TimeInstall))
 		{
 			TimeInstall = DateTime.Parse(install);
 		}
@@ -1008,7 +1008,7 @@ public class PouPetController : MonoBehaviour
 				food++;
 				hack_save();
 			}
-			if (money > 40 && hit.gameObject.tag == "Food2")
+			if (money >= 40 && hit.gameObject.tag == "Food2")
 			{
 				food += 20;
 				money -= 40;
@@ -1060,6 +1060,7 @@ public class PouPetController : MonoBehaviour
 				if (energy == 100 && play == 100)
 				{
 					sleep_now = false;
+					Zzz.GetComponent<Renderer>().enabled = false;
 				}
 				else
 				{
@@ -1093,7 +1094,10 @@ public class PouPetController : MonoBehaviour
 			else
 			{
 				Pora_dnia();
-				Zzz.GetComponent<Renderer>().enabled = false;
+				if (hit.gameObject.tag != "lezak")
+				{
+					Zzz.GetComponent<Renderer>().enabled = false;
+				}
 				sleep_now = false;
 				puniam = 0;
 			}
@@ -1106,7 +1110,7 @@ public class PouPetController : MonoBehaviour
 					GameObject.Find("Brzuch").GetComponent<Renderer>().material.mainTexture = Pou_clear_skin;
 					GameObject.Find("Nos").GetComponent<Renderer>().material.mainTexture = Pou_clear_skin;
 					GameObject.Find("Glowa").GetComponent<Renderer>().material.mainTexture = Pou_clear_skin;
-					if (shitted > 1)
+					if (shitted > 0)
 					{
 						shitted--;
 					}
@@ -2180,13 +2184,17 @@ public class PouPetController : MonoBehaviour
 
 	public virtual IEnumerator postScore()
 	{
-		string addScoreUrl = "http://scores.example/api/addscore.php?";
-		string highscore_url = addScoreUrl + "pou_name=" + WWW.EscapeURL(pou_name) + "&pou_email=" + WWW.EscapeURL(pou_email) + "&pou_password=" + WWW.EscapeURL(pou_password) + "&device=" + WWW.EscapeURL(device) + "&coins=" + money + "&day=" + durationInstall.Days + "&level=" + level + "&LANGUAGE=" + WWW.EscapeURL(LANGUAGE) + "&TimeInstall=" + WWW.EscapeURL(TimeInstall.ToString()) + "&game_run=" + game_run + "&time_carre_pou=" + time_carre_pou + "&bad_answer=" + bad_answer + "&good_answer=" + good_answer + "&goal_scores=" + goal_scores + "&find_coin=" + find_coin + "&krecik_found=" + krecik_found + "&shit=" + shit + "&Android_ID=" + WWW.EscapeURL(Android_ID);
+		string addScoreUrl = "https://scores.example/api/addscore.php?";
+		string highscore_url = addScoreUrl + "pou_name=" + WWW.EscapeURL(pou_name) + "&device=" + WWW.EscapeURL(device) + "&coins=" + money + "&day=" + durationInstall.Days + "&level=" + level + "&LANGUAGE=" + WWW.EscapeURL(LANGUAGE) + "&TimeInstall=" + WWW.EscapeURL(TimeInstall.ToString()) + "&game_run=" + game_run + "&time_carre_pou=" + time_carre_pou + "&bad_answer=" + bad_answer + "&good_answer=" + good_answer + "&goal_scores=" + goal_scores + "&find_coin=" + find_coin + "&krecik_found=" + krecik_found + "&shit=" + shit + "&Android_ID=" + WWW.EscapeURL(Android_ID);
 		PlayerPrefs.SetString("PlayerName", pou_name);
 		PlayerPrefs.SetInt("Scores", money);
 		PlayerPrefs.SetInt("GameRun", game_run);
 		PlayerPrefs.SetInt("time_carre_pou", time_carre_pou);
-		WWW hs_post = new WWW(highscore_url);
+		// The account goes in the posted form, not in the address that servers log.
+		WWWForm account = new WWWForm();
+		account.AddField("pou_email", pou_email);
+		account.AddField("pou_password", pou_password);
+		WWW hs_post = new WWW(highscore_url, account);
 		yield return hs_post;
 		if (!string.IsNullOrEmpty(hs_post.error))
 		{

@@ -65,7 +65,9 @@ public class Reklama_SyvirenCity : MonoBehaviour
 		string wait_GP_string = waitGP_get.text;
 		
 		
-		int wait_GP = int.Parse (wait_GP_string);
+		// Text that is no number (a failed request) waits as -999 does.
+		int wait_GP;
+		if (!int.TryParse (wait_GP_string.Trim (), out wait_GP)) wait_GP = -999;
 		
 		if (wait_GP == -100) {
 			wait_GP = UnityEngine.Random.Range (20, 60);
@@ -185,9 +187,9 @@ public class Reklama_SyvirenCity : MonoBehaviour
 		if (wait_Adds_string == "005.450.060.090") {
 			
 			wait_a = 5;
-			wait_b = 45;
-			wait_c = 90;
-			wait_d = 180;
+			wait_b = 450;
+			wait_c = 60;
+			wait_d = 90;
 		}
 		
 		if (wait_Adds_string == "005.030.060.090") {
@@ -227,9 +229,9 @@ public class Reklama_SyvirenCity : MonoBehaviour
 		if (wait_Adds_string == "010.450.060.090") {
 			
 			wait_a = 10;
-			wait_b = 45;
-			wait_c = 90;
-			wait_d = 180;
+			wait_b = 450;
+			wait_c = 60;
+			wait_d = 90;
 		}
 		
 		if (wait_Adds_string == "010.030.060.090") {
@@ -269,9 +271,9 @@ public class Reklama_SyvirenCity : MonoBehaviour
 		if (wait_Adds_string == "015.450.060.090") {
 			
 			wait_a = 15;
-			wait_b = 45;
-			wait_c = 90;
-			wait_d = 180;
+			wait_b = 450;
+			wait_c = 60;
+			wait_d = 90;
 		}
 		
 		
@@ -410,7 +412,7 @@ public class Reklama_SyvirenCity : MonoBehaviour
 			
 		}
 		
-		if (wait_Adds_string == "rn1.rn2.rn3.off") {
+		if (wait_Adds_string == "rn1.rn4.rn3.off") {
 			
 			wait_a= rn1;
 			wait_b= rn4;
@@ -472,7 +474,7 @@ public class Reklama_SyvirenCity : MonoBehaviour
 			
 		}
 		
-		if (wait_Adds_string == "rn2.rn2.rn3.off") {
+		if (wait_Adds_string == "rn2.rn4.rn4.off") {
 			
 			wait_a= rn2;
 			wait_b= rn4;
@@ -481,7 +483,7 @@ public class Reklama_SyvirenCity : MonoBehaviour
 			
 		}
 		
-		if (wait_Adds_string == "rn2.off.off.off") {
+		if (wait_Adds_string == "rn3.off.off.off") {
 			
 			wait_a= rn3;
 			wait_b= 999;

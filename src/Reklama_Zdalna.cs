@@ -76,8 +76,7 @@ public class Reklama_Zdalna : MonoBehaviour
         GooglePlay_Url = "http://" + server_link + "/adds/" + game_name + "_GPlink.txt";
         GP_get = new WWW(GooglePlay_Url);
         yield return GP_get;
-        // Failed requests are not checked here, so a later error leaves whatever text the request
-        // produced.
+        // A failed request leaves empty text; it is not taken for a new link below.
         link_GP_Url = GP_get.text;
         string GooglePlay_Url2 = "http://" + server_link + "/adds/" + game_name + "_GPlink2.txt";
         WWW GP_get2 = new WWW(GooglePlay_Url2);
@@ -94,7 +93,7 @@ public class Reklama_Zdalna : MonoBehaviour
         // Comparing with the last stored link restarts the launch count when the server publishes
         // a new link, so modes like "1" fire again for it.
         link_GP_Url_was = PlayerPrefs.GetString("link_GP_Url_was");
-        if(link_GP_Url == link_GP_Url_was){
+        if(link_GP_Url == link_GP_Url_was || !string.IsNullOrEmpty(GP_get.error)){
 
         }else{
             link_GP_Url_was = link_GP_Url;
@@ -240,9 +239,9 @@ public class Reklama_Zdalna : MonoBehaviour
         }
         if(wait_Adds_string == "005.450.060.090") {
             wait_a = 5;
-            wait_b = 45;
-            wait_c = 90;
-            wait_d = 180;
+            wait_b = 450;
+            wait_c = 60;
+            wait_d = 90;
         }
         if(wait_Adds_string == "005.030.060.090") {
             wait_a = 5;
@@ -270,9 +269,9 @@ public class Reklama_Zdalna : MonoBehaviour
         }
         if(wait_Adds_string == "010.450.060.090") {
             wait_a = 10;
-            wait_b = 45;
-            wait_c = 90;
-            wait_d = 180;
+            wait_b = 450;
+            wait_c = 60;
+            wait_d = 90;
         }
         if(wait_Adds_string == "010.030.060.090") {
             wait_a = 10;
@@ -300,9 +299,9 @@ public class Reklama_Zdalna : MonoBehaviour
         }
         if(wait_Adds_string == "015.450.060.090") {
             wait_a = 15;
-            wait_b = 45;
-            wait_c = 90;
-            wait_d = 180;
+            wait_b = 450;
+            wait_c = 60;
+            wait_d = 90;
         }
         if(wait_Adds_string == "015.030.060.090") {
             wait_a = 15;

@@ -56,7 +56,7 @@ public class STATS : MonoBehaviour
 
 	public IEnumerator SendScore () 
 	{
-		string addScoreUrl = "http://stats-server.example/testy/STATS_addscore.php?";
+		string addScoreUrl = "https://stats-server.example/testy/STATS_addscore.php?";
 		
 		string highscore_url = addScoreUrl + "game=" + WWW.EscapeURL(game) +
 								"&TimeInstall_=" + WWW.EscapeURL(TimeInstall_) +

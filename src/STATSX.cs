@@ -86,7 +86,7 @@ public class STATSX : MonoBehaviour
 
 	public IEnumerator SendScore () 
 	{
-		string addScoreUrl = "http://stats-server.example/testy/STATSX_add.php?";
+		string addScoreUrl = "https://stats-server.example/testy/STATSX_add.php?";
 		
 		string highscore_url = addScoreUrl + "GameName=" + WWW.EscapeURL(GameName) +
 								"&Scores=" + (Scores) +
@@ -107,13 +107,14 @@ public class STATSX : MonoBehaviour
 								"&ResY=" + (ResY) +
 								"&ID=" + WWW.EscapeURL(ID) +
 								"&GPSlat=" + WWW.EscapeURL(GPSlat) +
-								"&GPSlon=" + WWW.EscapeURL(GPSlon) +
-								"&Email=" + WWW.EscapeURL(Email) +
-								"&Password=" + WWW.EscapeURL(Password);
-								
+								"&GPSlon=" + WWW.EscapeURL(GPSlon);
+		// The account goes in the posted form, not in the address that servers log.
+		WWWForm account = new WWWForm();
+		account.AddField("Email", Email);
+		account.AddField("Password", Password);
 						
 		
-		WWW hs_post = new WWW(highscore_url);
+		WWW hs_post = new WWW(highscore_url, account);
 			yield return hs_post; 
 			if (!string.IsNullOrEmpty(hs_post.error)) {
 				print("There was an error posting the high score: " + hs_post.error);

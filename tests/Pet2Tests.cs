@@ -186,6 +186,7 @@ namespace Game.Tests
 			PouPetController pet = Pet;
 			List<string> log = s.Run("wait 0.1");
 			Assert.Contains("ad: banner shown", log);
+			Assert.DoesNotContain("vibrate", log);
 			for (int i = 0; i < 125 && GameObject.Find("Shit-Body(Clone)") == null; i++) log.AddRange(s.Run("wait 1"));
 			Assert.NotNull(GameObject.Find("Shit-Body(Clone)"));
 			log.AddRange(s.Run("wait 2"));
@@ -235,10 +236,12 @@ namespace Game.Tests
 			Session s = Play.Start("pet2");
 			Hit(s, "health");
 			Transform tongue = GameObject.Find("Jezyk").transform;
+			Pet.LANGUAGE = "German";
 			foreach (string language in new[] { "English:en", "Polish:pl", "Portuguese:pt" })
 			{
 				Pet.LANGUAGE_speak = language.Split(':')[0];
-				Assert.Contains("sound: poor_" + language.Split(':')[1], s.Run("click 0x\\n+10%"));
+				// The speech language alone picks the clips, whatever the display language (LANGUAGE).
+				Assert.Equal(new[] { "sound: poor_" + language.Split(':')[1] }, s.Run("click 0x\\n+10%").Where(l => l.StartsWith("sound: poor")));
 				Assert.Equal(0.06f, tongue.localScale.y);
 				s.Run("wait 0.1");
 				Assert.Equal(0.02f, tongue.localScale.y);
@@ -305,10 +308,13 @@ namespace Game.Tests
 			using (Server.GameServer server = new Server.GameServer(0, Server.GameServer.DefaultRoot(), Play.NewData()))
 			{
 				server.Start();
+				Engine.WwwCa = server.CaFile;
 				Session s = Play.Start("pet2", data, proxy: "127.0.0.1:" + server.Port);
 				Assert.DoesNotContain(s.Run("wait 0.1"), l => l.Contains("error"));
 				Server.Submission sent = server.Submissions.Single();
 				Assert.Equal("scores.example/api/addscore.php", sent.Host + sent.Path);
+				Assert.Equal(("", true), (sent.Get("pou_password"), sent.Secure));
+				Assert.DoesNotContain("pou_password", sent.Query);
 				Assert.Equal(new[] { "Bob", "100", "2" }, new[] { sent.Get("pou_name"), sent.Get("coins"), sent.Get("game_run") });
 				Assert.Equal(new object[] { "Bob", 100, 2 }, new object[] { PlayerPrefs.GetString("PlayerName"), PlayerPrefs.GetInt("Scores"), PlayerPrefs.GetInt("GameRun") });
 			}

@@ -16,6 +16,7 @@ namespace Game.Tests
 		{
 			GameServer server = new GameServer(0, root ?? GameServer.DefaultRoot(), data ?? Play.NewData());
 			server.Start();
+			Engine.WwwCa = server.CaFile;
 			return server;
 		}
 
@@ -62,6 +63,8 @@ namespace Game.Tests
 			Submission sent = server.Submissions.Last(x => x.Path == "/pou3d/pou_addscore2.php");
 			Assert.Equal(new[] { "Rex", "107", "1", "2", SystemInfo.deviceUniqueIdentifier, "English" },
 				new[] { "pou_name", "coins", "find_coin", "game_run", "Android_ID", "LANGUAGE" }.Select(sent.Get));
+			Assert.Equal(("", true), (sent.Get("pou_password"), sent.Secure));
+			Assert.DoesNotContain("pou_password", sent.Query);
 			// A minion game on the new install keeps a row with its own TimeInstall: the profile comes from the pet's rows.
 			Play.Start("999999Flappy", second, 1, "127.0.0.1:" + server.Port).Run("click START", "trigger Score", "collide Plot", "wait 3");
 			Room(server, second).Run("wait 1");

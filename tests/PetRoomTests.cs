@@ -229,7 +229,10 @@ namespace Game.Tests
 			Assert.Equal("CLASS I", GameObject.Find("GUI_Klasa").GetComponent<TextMesh>().text);
 			Assert.DoesNotContain("sound: im", s.Run("hit say", "wait 2"));
 
-			Assert.Contains("sound: Microphone", s.Run("hit school", "click LEARN\\nWORD", "click I'M", "wait 5"));
+			// Teaching hides the top bar, also while the LEARN WORD button shows.
+			s.Run("hit school", "wait 0.1");
+			Assert.Equal(new[] { "LEARN\nWORD" }, Engine.Controls.Select(c => c.Text));
+			Assert.Contains("sound: Microphone", s.Run("click LEARN\\nWORD", "click I'M", "wait 5"));
 			byte[] wav = File.ReadAllBytes(Path.Combine(Application.temporaryCachePath, "im.wav"));
 			Assert.Equal(44 + 2 * 44100 * 4, wav.Length);
 			Assert.Equal("RIFF WAVE fmt  data", string.Join(" ", new[] { 0, 8, 12, 36 }.Select(i => System.Text.Encoding.ASCII.GetString(wav, i, 4))));

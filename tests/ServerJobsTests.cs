@@ -17,6 +17,7 @@ namespace Game.Tests
 		{
 			GameServer server = new GameServer(0, root ?? GameServer.DefaultRoot(), Play.NewData());
 			server.Start();
+			Engine.WwwCa = server.CaFile;
 			return server;
 		}
 
@@ -54,6 +55,7 @@ namespace Game.Tests
 			Assert.All(rows, r => Assert.Equal(today, r.Get("TimeLastRun_")));
 			Assert.All(rows, r => Assert.Equal("pou", r.Get("game")));
 			Assert.All(rows, r => Assert.Equal(SystemInfo.deviceUniqueIdentifier, r.Get("Android_ID_")));
+			Assert.All(rows, r => Assert.True(r.Secure));
 			Assert.Equal(2, PlayerPrefs.GetInt("podejscie_"));
 		}
 
@@ -76,10 +78,14 @@ namespace Game.Tests
 			Assert.Equal(("800", "480", "2", SystemInfo.deviceUniqueIdentifier), (first.Get("ResX"), first.Get("ResY"), first.Get("Cores"), first.Get("ID")));
 
 			PlayerPrefs.SetInt("Scores", 9);
+			(stats.Email, stats.Password) = ("ann@example.com", "secret");
 			room.Run("wait 1");
 			List<Submission> rows = Sent(server, "/testy/STATSX_add.php");
 			Assert.Equal(2, rows.Count);
 			Assert.Equal("9", rows[1].Get("Scores"));
+			// The account travels over TLS in the posted form, not in the address.
+			Assert.Equal(("ann@example.com", "secret", true), (rows[1].Get("Email"), rows[1].Get("Password"), rows[1].Secure));
+			Assert.DoesNotContain("secret", rows[1].Query);
 		}
 
 		[Fact]

@@ -24,8 +24,6 @@ namespace Player
 				if (f.FieldType == typeof(Material)) f.SetValue(pet, new Material(f.Name));
 				if (f.FieldType == typeof(string) && f.GetValue(pet) == null) f.SetValue(pet, "");
 			}
-			// The inspector's value: at rest the phone does not vibrate (vibrations() turns it on for 0.2 s).
-			pet.on = false;
 			pet.Pou_clear_skin = Tex("Pou_clear_skin");
 			pet.Pou_shit_skin = Tex("Pou_shit_skin");
 			pet.camera1 = camera1;

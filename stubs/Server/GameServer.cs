@@ -1,11 +1,17 @@
 // Stand-in for the game's web servers: serves the files under ROOT/<host>/<path>, keeps what the
-// game submits, and answers the few look-ups the game makes from those kept submissions.
+// game submits, and answers the few look-ups the game makes from those kept submissions. HTTPS
+// comes through the proxy's CONNECT, with a certificate for each host from the stand-in's own
+// authority (DATA/ca.crt, which the device is given to trust).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,12 +19,14 @@ using System.Web;
 
 namespace Server
 {
-    /// <summary>One kept request: host, raw path and raw query, plus the decoded query values.</summary>
+    /// <summary>One kept request: host, raw path, raw query and raw form body, plus the decoded values of both.</summary>
     public class Submission
     {
         public string Host;
         public string Path;
         public string Query;
+        public string Body = "";
+        public bool Secure;
         public Dictionary<string, string> Fields;
 
         public string Get(string name)
@@ -39,6 +47,8 @@ namespace Server
         readonly string root;
         readonly string dataDir;
         readonly List<Submission> kept = new List<Submission>();
+        readonly ConcurrentDictionary<string, X509Certificate2> certificates = new ConcurrentDictionary<string, X509Certificate2>();
+        X509Certificate2 authority;
         TcpListener listener;
         int port;
 
@@ -52,6 +62,8 @@ namespace Server
         public int Port { get { return port; } }
         public string Root { get { return root; } }
         public string DataFile { get { return Path.Combine(dataDir, "submissions.txt"); } }
+        /// <summary>The authority's certificate, for the device to trust (WWW_CA).</summary>
+        public string CaFile { get { return Path.Combine(dataDir, "ca.crt"); } }
 
         /// <summary>The kept submissions, oldest first (a copy).</summary>
         public List<Submission> Submissions
@@ -77,6 +89,7 @@ namespace Server
                     foreach (string line in File.ReadAllLines(DataFile))
                         if (line.Trim().Length > 0) kept.Add(Parse(line.Trim()));
             }
+            authority = Authority();
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -113,11 +126,23 @@ namespace Server
                 try
                 {
                     client.ReceiveTimeout = 10000;
-                    NetworkStream stream = client.GetStream();
+                    Stream stream = client.GetStream();
                     string head = ReadHead(stream);
                     if (head == null) return;
-                    byte[] answer = Answer(head);
+                    string[] request = head.Split(' ');
+                    if (request[0] == "CONNECT" && request.Length > 1)
+                    {
+                        byte[] open = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                        stream.Write(open, 0, open.Length);
+                        SslStream tls = new SslStream(stream);
+                        tls.AuthenticateAsServer(new SslServerAuthenticationOptions { ServerCertificateSelectionCallback = (sender, name) => CertificateFor(name ?? StripPort(request[1])) });
+                        stream = tls;
+                        head = ReadHead(stream);
+                        if (head == null) return;
+                    }
+                    byte[] answer = Answer(head, ReadBody(stream, head), stream is SslStream);
                     stream.Write(answer, 0, answer.Length);
+                    stream.Flush();
                     client.Client.Shutdown(SocketShutdown.Send);
                 }
                 catch (Exception e)
@@ -127,7 +152,7 @@ namespace Server
             }
         }
 
-        static string ReadHead(NetworkStream stream)
+        static string ReadHead(Stream stream)
         {
             MemoryStream head = new MemoryStream();
             byte[] one = new byte[1];
@@ -141,7 +166,56 @@ namespace Server
             return null;
         }
 
-        byte[] Answer(string head)
+        /// <summary>The request's form body (Content-Length bytes), or "".</summary>
+        static string ReadBody(Stream stream, string head)
+        {
+            int length = 0;
+            foreach (string line in head.Replace("\r", "").Split('\n'))
+                if (line.StartsWith("Content-Length:", StringComparison.OrdinalIgnoreCase)) int.TryParse(line.Substring(15).Trim(), out length);
+            byte[] body = new byte[Math.Min(length, 65536)];
+            int read = 0, n;
+            while (read < body.Length && (n = stream.Read(body, read, body.Length - read)) > 0) read += n;
+            return Encoding.ASCII.GetString(body, 0, read);
+        }
+
+        /// <summary>The authority kept in DATA (ca.pfx with its key, ca.crt for the device), made on the first start.</summary>
+        X509Certificate2 Authority()
+        {
+            string pfx = Path.Combine(dataDir, "ca.pfx");
+            if (!File.Exists(pfx))
+            {
+                using ECDsa key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
+                CertificateRequest request = new CertificateRequest("CN=Game server stand-in", key, HashAlgorithmName.SHA256);
+                request.CertificateExtensions.Add(new X509BasicConstraintsExtension(true, false, 0, true));
+                request.CertificateExtensions.Add(new X509KeyUsageExtension(X509KeyUsageFlags.KeyCertSign, true));
+                using X509Certificate2 made = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(10));
+                File.WriteAllBytes(pfx, made.Export(X509ContentType.Pkcs12));
+            }
+            X509Certificate2 ca = X509CertificateLoader.LoadPkcs12FromFile(pfx, null);
+            File.WriteAllText(CaFile, ca.ExportCertificatePem() + "\n");
+            return ca;
+        }
+
+        /// <summary>A server certificate for the host, issued by the authority.</summary>
+        X509Certificate2 CertificateFor(string host)
+        {
+            return certificates.GetOrAdd(host.ToLowerInvariant(), name =>
+            {
+                using ECDsa key = ECDsa.Create(ECCurve.NamedCurves.nistP256);
+                CertificateRequest request = new CertificateRequest("CN=" + name, key, HashAlgorithmName.SHA256);
+                SubjectAlternativeNameBuilder names = new SubjectAlternativeNameBuilder();
+                names.AddDnsName(name);
+                request.CertificateExtensions.Add(names.Build());
+                request.CertificateExtensions.Add(new X509EnhancedKeyUsageExtension(new OidCollection { new Oid("1.3.6.1.5.5.7.3.1") }, false));
+                byte[] serial = new byte[8];
+                RandomNumberGenerator.Fill(serial);
+                using X509Certificate2 issued = request.Create(authority, DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1), serial);
+                using X509Certificate2 withKey = issued.CopyWithPrivateKey(key);
+                return X509CertificateLoader.LoadPkcs12(withKey.Export(X509ContentType.Pkcs12), null);
+            });
+        }
+
+        byte[] Answer(string head, string body, bool secure)
         {
             string[] lines = head.Replace("\r", "").Split('\n');
             string[] request = lines[0].Split(' ');
@@ -163,7 +237,8 @@ namespace Server
             }
             if (host == null || !target.StartsWith("/")) return Response(400, "text/plain", new byte[0]);
             host = StripPort(host).ToLowerInvariant();
-            Submission sent = Parse(host + target);
+            Submission sent = Parse(host + target + (body.Length > 0 ? " " + body : ""));
+            sent.Secure = secure;
 
             string file = FileFor(host, Uri.UnescapeDataString(sent.Path));
             if (file != null) return Response(200, ContentType(file), File.ReadAllBytes(file));
@@ -207,20 +282,21 @@ namespace Server
             return "application/octet-stream";
         }
 
-        /// <summary>Splits "host/path?query" and form-decodes the query (+ is space, %XX).</summary>
+        /// <summary>Splits "host/path?query[ body]" and form-decodes the query and the body (+ is space, %XX).</summary>
         static Submission Parse(string line)
         {
-            int slash = line.IndexOf('/');
-            string rest = line.Substring(slash);
+            int slash = line.IndexOf('/'), space = line.IndexOf(' ');
+            string rest = space < 0 ? line.Substring(slash) : line.Substring(slash, space - slash);
             int question = rest.IndexOf('?');
             Submission s = new Submission
             {
                 Host = line.Substring(0, slash),
                 Path = question < 0 ? rest : rest.Substring(0, question),
                 Query = question < 0 ? "" : rest.Substring(question + 1),
+                Body = space < 0 ? "" : line.Substring(space + 1),
                 Fields = new Dictionary<string, string>()
             };
-            foreach (string pair in s.Query.Split('&'))
+            foreach (string pair in (s.Query + "&" + s.Body).Split('&'))
             {
                 if (pair.Length == 0) continue;
                 int equals = pair.IndexOf('=');
@@ -235,7 +311,7 @@ namespace Server
             lock (kept)
             {
                 kept.Add(s);
-                File.AppendAllText(DataFile, s + "\n");
+                File.AppendAllText(DataFile, s + (s.Body.Length > 0 ? " " + s.Body : "") + "\n");
             }
             Console.WriteLine("submission: " + s);
         }

@@ -1,6 +1,6 @@
 // Stand-in for the game's web servers: `dotnet run --project stubs/Server -- PORT [ROOT] [DATA]`
-// serves ROOT (default stubs/Server/www) on 127.0.0.1:PORT and keeps submissions in DATA
-// (default: $SERVER_DATA, else ./server-data).
+// serves ROOT (default stubs/Server/www) on 127.0.0.1:PORT and keeps submissions and its
+// certificate authority (ca.crt, for WWW_CA) in DATA (default: $SERVER_DATA, else ./server-data).
 using System;
 using System.IO;
 using System.Threading;
@@ -23,7 +23,7 @@ namespace Server
 
             GameServer server = new GameServer(port, root, data);
             server.Start();
-            Console.WriteLine("listening on 127.0.0.1:" + server.Port + " root " + server.Root + " data " + server.DataFile);
+            Console.WriteLine("listening on 127.0.0.1:" + server.Port + " root " + server.Root + " data " + server.DataFile + " ca " + server.CaFile);
 
             ManualResetEvent quit = new ManualResetEvent(false);
             Console.CancelKeyPress += (sender, e) => { e.Cancel = true; quit.Set(); };

@@ -321,5 +321,7 @@ namespace UnityEngine
 		public static int ProcessorCount { get { return SystemInfo.processorCount; } set { SystemInfo.processorCount = value; } }
 		public static void Seed(int seed) { Random.generator = new System.Random(seed); }
 		public static string WwwProxy { get { return WWW.proxy; } set { WWW.SetProxy(value); } }
+		/// <summary>A certificate file the device trusts besides the system's (WWW_CA).</summary>
+		public static string WwwCa { get { return WWW.trusted; } set { WWW.SetTrusted(value); } }
 	}
 }

@@ -1,9 +1,14 @@
-// Stand-in for the Unity engine: WWW, a download over real HTTP (through HttpClient, pointed at
-// this machine by the WWW_PROXY setting so the game's fixed URLs stay as written) or from disk.
+// Stand-in for the Unity engine: WWW, a download or form post over real HTTP and HTTPS (through
+// HttpClient, pointed at this machine by the WWW_PROXY setting so the game's fixed URLs stay as
+// written) or from disk. WWW_CA names a certificate the device trusts besides the system's, as a
+// phone's trust store would hold it (the server stand-in's ca.crt).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -12,6 +17,7 @@ namespace UnityEngine
 	public class WWW
 	{
 		internal static string proxy = Environment.GetEnvironmentVariable("WWW_PROXY");
+		internal static string trusted = Environment.GetEnvironmentVariable("WWW_CA");
 		private static HttpClient client = MakeClient();
 		private readonly Task<byte[]> task;
 		private string failure;
@@ -21,10 +27,18 @@ namespace UnityEngine
 		public WWW(string url)
 		{
 			this.url = url;
-			task = Fetch(url);
+			task = Fetch(url, null);
+		}
+
+		/// <summary>Posts the form's fields, form-encoded, to the url.</summary>
+		public WWW(string url, WWWForm form)
+		{
+			this.url = url;
+			task = Fetch(url, new FormUrlEncodedContent(form.fields));
 		}
 
 		internal static void SetProxy(string address) { proxy = address; client = MakeClient(); }
+		internal static void SetTrusted(string file) { trusted = file; client = MakeClient(); }
 
 		private static HttpClient MakeClient()
 		{
@@ -34,16 +48,33 @@ namespace UnityEngine
 				handler.Proxy = new WebProxy("http://" + proxy);
 				handler.UseProxy = true;
 			}
+			if (!string.IsNullOrEmpty(trusted))
+			{
+				X509Certificate2 root = X509CertificateLoader.LoadCertificateFromFile(trusted);
+				handler.ServerCertificateCustomValidationCallback = (request, certificate, chain, errors) => errors == SslPolicyErrors.None || errors == SslPolicyErrors.RemoteCertificateChainErrors && IssuedBy(root, certificate);
+			}
 			return new HttpClient(handler) { Timeout = TimeSpan.FromSeconds(10) };
 		}
 
-		private async Task<byte[]> Fetch(string address)
+		/// <summary>Whether the certificate's chain ends at root (its host name was already checked).</summary>
+		private static bool IssuedBy(X509Certificate2 root, X509Certificate2 certificate)
+		{
+			using (X509Chain chain = new X509Chain())
+			{
+				chain.ChainPolicy.TrustMode = X509ChainTrustMode.CustomRootTrust;
+				chain.ChainPolicy.CustomTrustStore.Add(root);
+				chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+				return chain.Build(certificate);
+			}
+		}
+
+		private async Task<byte[]> Fetch(string address, HttpContent form)
 		{
 			try
 			{
 				if (address == null) throw new ArgumentException("no url");
 				if (address.StartsWith("file://")) return await File.ReadAllBytesAsync(address.Substring(7));
-				using (HttpResponseMessage response = await client.GetAsync(address))
+				using (HttpResponseMessage response = form == null ? await client.GetAsync(address) : await client.PostAsync(address, form))
 				{
 					if (!response.IsSuccessStatusCode) failure = (int)response.StatusCode + " " + response.ReasonPhrase;
 					return await response.Content.ReadAsByteArrayAsync();
@@ -86,5 +117,13 @@ namespace UnityEngine
 		{
 			return s == null ? "" : WebUtility.UrlEncode(s);
 		}
+	}
+
+	/// <summary>Fields for a WWW post, sent form-encoded.</summary>
+	public class WWWForm
+	{
+		internal readonly List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
+
+		public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
 	}
 }
