@@ -49,18 +49,17 @@ public class Creature : MonoBehaviour {
 		Idzie();
 	}
 	public virtual void shit_fall_down() {
-		int zero= 0; 
 		// Keeps the z rotation at zero every frame.
-		myTransform.transform.eulerAngles = new Vector3(myTransform.transform.eulerAngles.x, myTransform.transform.eulerAngles.y , zero); 
+		myTransform.transform.eulerAngles = new Vector3(myTransform.transform.eulerAngles.x, myTransform.transform.eulerAngles.y , 0); 
 		// At z -7 or less it walks even when the chosen action is not 1.
 		if ((myTransform.position.z <= -7) && (myTransform.position.y >= -5))
 		Idzie();
 		// Lifts by 4.1 each frame while below -5, e.g. y -6 becomes -1.9.
 		if (myTransform.position.y < -5) {
 			float tempY = myTransform.position.y + 4.1f;
-			Vector3 tempScale = myTransform.position;
-			tempScale.y = tempY;
-			myTransform.position = tempScale;
+			Vector3 tempPosition = myTransform.position;
+			tempPosition.y = tempY;
+			myTransform.position = tempPosition;
 		}
 	}
 	
@@ -120,7 +119,7 @@ public class Creature : MonoBehaviour {
 			whatToDo = Random.Range(0,5);
 			yield return new WaitForSeconds(Random.Range(0.3f,3.5f));
 			whatToDo = 0;
-			yield return new WaitForSeconds((float)Random.Range(2,5));
+			yield return new WaitForSeconds(Random.Range(2,5));
 			AiEnabled = 1;
 		}
 	}

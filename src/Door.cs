@@ -64,7 +64,7 @@ public class Door : MonoBehaviour
 			}
 			// Reset so the next opening starts again from the smallest step.
 			OpenOffset = 0;
-			yield return new WaitForSeconds((float)3);
+			yield return new WaitForSeconds(3);
 			int j = 0;
 			while (j < 30)
 			{
@@ -81,7 +81,7 @@ public class Door : MonoBehaviour
 				j++;
 			}
 			CloseOffset = 0;
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 			open_on = true;
 		}
 	}

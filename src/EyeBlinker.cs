@@ -21,9 +21,7 @@ public class EyeBlinker : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		Component component;
-		component = gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript));
-		admob = (GoogleMobileAdsDemoScript)component;
+		admob = (GoogleMobileAdsDemoScript)gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript));
 	}
 
 	public virtual void Start()
@@ -44,7 +42,7 @@ public class EyeBlinker : MonoBehaviour
 			canBlink = false;
 			// Random.Range with int arguments excludes the upper bound, so this pause is always 1
 			// or 2 seconds, never 3.
-			yield return new WaitForSeconds((float)UnityEngine.Random.Range(1, 3));
+			yield return new WaitForSeconds(UnityEngine.Random.Range(1, 3));
 			Vector3 leftScale;
 			leftScale = LeftEye.transform.localScale;
 			// Absolute heights, so the eyes return to 0.35 whatever their scale was before the

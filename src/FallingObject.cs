@@ -35,7 +35,7 @@ public class FallingObject: MonoBehaviour {
 			{
 				this.transform.localScale = (this.transform.localScale * UnityEngine.Random.Range(0.4f, 1));
 			}
-			var depth = (this.transform.position.z + UnityEngine.Random.Range((0 - 1.5f), 1.5f));
+			var depth = (this.transform.position.z + UnityEngine.Random.Range(-1.5f, 1.5f));
 			{
 				var depthPosition = this.transform.position;
 			
@@ -52,7 +52,7 @@ public class FallingObject: MonoBehaviour {
 	public virtual void Update ()
 	{
 		Move();
-		if((this.transform.position.y < (0 - 20)))
+		if((this.transform.position.y < -20))
 		{
 			UnityEngine.MonoBehaviour.Destroy(this.gameObject);
 		}

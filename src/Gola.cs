@@ -18,7 +18,7 @@ public class Gola
             // scores several times.
             money += 5;
             // Throws if no object named "GUI_Money" with a GUIText exists in the scene.
-            UnityEngine.GameObject.Find("GUI_Money").GetComponent<UnityEngine.GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition("gh", (object)money);
+            UnityEngine.GameObject.Find("GUI_Money").GetComponent<UnityEngine.GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition("gh", money);
         }
     }
 }

@@ -21,13 +21,13 @@ public class GuiTextureAwakePlacer
     /// </summary>
     public void Awake()
     {
-        ((UnityEngine.Component)this).GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)(UnityEngine.Screen.width * x_scale / 100), (float)(UnityEngine.Screen.height * y_scale / 100));
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * x_scale / 100, UnityEngine.Screen.height * y_scale / 100);
+        UnityEngine.Vector3 position = transform.position;
         // Position is in viewport units, so x_position 50 becomes 0.5, the horizontal middle.
         position.x = x_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
-        position = ((UnityEngine.Component)this).transform.position;
+        transform.position = position;
+        position = transform.position;
         position.y = y_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
+        transform.position = position;
     }
 }

@@ -26,12 +26,12 @@ public class GuiTextureDetectorPlacer
             // 0.08 after the divide below.
             y_detector = UnityEngine.Screen.height * 90 / 20000;
         }
-        ((UnityEngine.Component)this).GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)((UnityEngine.Screen.width + UnityEngine.Screen.height) * 2 / 3 * x_scale / 100), (float)((UnityEngine.Screen.width + UnityEngine.Screen.height) * 2 / 3 * x_scale / 100));
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect(0, 0, (UnityEngine.Screen.width + UnityEngine.Screen.height) * 2 / 3 * x_scale / 100, (UnityEngine.Screen.width + UnityEngine.Screen.height) * 2 / 3 * x_scale / 100);
+        UnityEngine.Vector3 position = transform.position;
         position.x = x_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
-        position = ((UnityEngine.Component)this).transform.position;
+        transform.position = position;
+        position = transform.position;
         position.y = y_position / 100 + y_detector / 100;
-        ((UnityEngine.Component)this).transform.position = position;
+        transform.position = position;
     }
 }

@@ -20,14 +20,14 @@ public class GuiTextureStartPlacer
     /// </summary>
     public void Start()
     {
-        ((UnityEngine.Component)this).GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect((float)0, (float)0, (float)(UnityEngine.Screen.width * x_scale / 100), (float)(UnityEngine.Screen.height * y_scale / 100));
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        GetComponent<UnityEngine.GUITexture>().pixelInset = new UnityEngine.Rect(0, 0, UnityEngine.Screen.width * x_scale / 100, UnityEngine.Screen.height * y_scale / 100);
+        UnityEngine.Vector3 position = transform.position;
         // x_position and y_position are percentages of the viewport, e.g. 25 becomes 0.25.
         position.x = x_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
-        position = ((UnityEngine.Component)this).transform.position;
+        transform.position = position;
+        position = transform.position;
         position.y = y_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
+        transform.position = position;
     }
     
     public void Update()

@@ -12,7 +12,7 @@ public class LoadFirstLevel
     
     public void Awake()
     {
-        admob = (GoogleMobileAdsDemoScript)((UnityEngine.Component)this).gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript));
+        admob = (GoogleMobileAdsDemoScript)gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript));
     }
     
     /// <summary>
@@ -20,7 +20,7 @@ public class LoadFirstLevel
     /// </summary>
     public IEnumerator Start()
     {
-        yield return new UnityEngine.WaitForSeconds((float)12);
+        yield return new UnityEngine.WaitForSeconds(12);
         UnityEngine.Application.LoadLevel(1);
     }
     

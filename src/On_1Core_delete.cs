@@ -12,7 +12,7 @@ public class On_1Core_delete
         // Only single-core devices lose this object; multi-core devices keep it.
         if (UnityEngine.SystemInfo.processorCount == 1)
         {
-            UnityEngine.Object.DestroyObject((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+            UnityEngine.Object.DestroyObject(gameObject);
         }
     }
 }

@@ -15,8 +15,8 @@ public class On_1Core_delete_water
         if (UnityEngine.SystemInfo.processorCount == 1)
         {
             // Throws if no Water component sits on the same object.
-            script = (Water)((UnityEngine.Component)this).GetComponent(typeof(Water));
-            ((UnityEngine.Behaviour)script).enabled = false;
+            script = (Water)GetComponent(typeof(Water));
+            script.enabled = false;
         }
     }
 }

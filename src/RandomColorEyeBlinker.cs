@@ -47,10 +47,10 @@ public class RandomColorEyeBlinker : MonoBehaviour
 		// Alpha is 0, so all four parts get the same random RGB with zero alpha.
 		color = new Vector4(UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f), UnityEngine.Random.Range(0f, 1f), 0f);
 		// Reading material creates a per-renderer instance, so each object keeps its own tint.
-		Shit1.GetComponent<UnityEngine.Renderer>().material.color = (Color)color;
-		Shit2.GetComponent<UnityEngine.Renderer>().material.color = (Color)color;
-		Shit3.GetComponent<UnityEngine.Renderer>().material.color = (Color)color;
-		Shit4.GetComponent<UnityEngine.Renderer>().material.color = (Color)color;
+		Shit1.GetComponent<UnityEngine.Renderer>().material.color = color;
+		Shit2.GetComponent<UnityEngine.Renderer>().material.color = color;
+		Shit3.GetComponent<UnityEngine.Renderer>().material.color = color;
+		Shit4.GetComponent<UnityEngine.Renderer>().material.color = color;
 	}
 
 	public virtual void Start()

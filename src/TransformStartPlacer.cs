@@ -17,11 +17,11 @@ public class TransformStartPlacer
     /// </summary>
     public void Start()
     {
-        UnityEngine.Vector3 position = ((UnityEngine.Component)this).transform.position;
+        UnityEngine.Vector3 position = transform.position;
         position.x = x_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
-        position = ((UnityEngine.Component)this).transform.position;
+        transform.position = position;
+        position = transform.position;
         position.y = y_position / 100;
-        ((UnityEngine.Component)this).transform.position = position;
+        transform.position = position;
     }
 }
