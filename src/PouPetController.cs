@@ -823,8 +823,7 @@ public class PouPetController : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (sometimes01 == flag)
+		if (sometimes01)
 		{
 			distance_ball = Vector3.Distance(ball.position, Pou.position);
 			if (menu == "shit")
@@ -837,7 +836,7 @@ public class PouPetController : MonoBehaviour
 				show_adds();
 				adds_on = 1;
 			}
-			if (sometimes07 == flag)
+			if (sometimes07)
 			{
 				StartCoroutine_Auto(Fart());
 				Check_ill();
