@@ -1368,8 +1368,7 @@ public class PouPetController : MonoBehaviour
 			StartCoroutine_Auto(say_to_me("amam.wav"));
 			money += 10;
 			hack_save();
-			GameObject shitBody = GameObject.Find("Shit-Body(Clone)");
-			UnityEngine.Object.DestroyObject(shitBody);
+			UnityEngine.Object.DestroyObject(GameObject.Find("Shit-Body(Clone)"));
 			if (shitted > 0)
 			{
 				shitted--;
