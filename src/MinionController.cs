@@ -459,7 +459,7 @@ int y =3;
 // Each round restarts from height 3, so a player left below the fall line does not trigger slow
 // motion at once.
 Vector3 temp = transform.position;
-temp.y = (float)((int)y); 
+temp.y = y; 
 transform.position = temp;
 GetComponent<Rigidbody>().velocity = Vector3.zero;
 		
@@ -481,7 +481,7 @@ StartCoroutine (GetScore ());
 
 float pos = 0.8f;
 Vector3 temp = GameObject.Find("GUI_Text_Ranking").transform.position;
-temp.y = (float)((float)pos); 
+temp.y = pos; 
 GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 		
 }
@@ -555,7 +555,7 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 				
 			float pos = pos1+2.5f;
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = (float)((float)pos); 
+			temp1.y = pos; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
@@ -581,7 +581,7 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 				
 				float pos = pos1;
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = (float)((float)pos); 
+			temp1.y = pos; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
@@ -605,7 +605,7 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 if (Game == "settings") {
 
 		
-GUI.Box(new Rect((float)0,(float)(Screen.width*20/100),(float)(Screen.width*40/100),(float)(Screen.height*10/100)), ":"+Screen.width+"x"+Screen.height ,BUTTON_STYLE); 
+GUI.Box(new Rect(0,Screen.width*20/100,Screen.width*40/100,Screen.height*10/100), ":"+Screen.width+"x"+Screen.height ,BUTTON_STYLE); 
 	
 //50x50 -10%
 if (GUI.Button (new Rect (Screen.width*50/100,Screen.height*10/100,Screen.width*38/100,Screen.height*5/100),"-10%" ,BUTTON_STYLE)) {
@@ -740,7 +740,7 @@ if (GUI.Button (new Rect (Screen.width*10/100,Screen.height*50/100,Screen.width*
 	
 float pos = 0.99f;
 Vector3 temp = GameObject.Find("FPS").transform.position;
-temp.y = (float)((float)pos); 
+temp.y = pos; 
 GameObject.Find("FPS").transform.position = temp;
 				
 		}	
@@ -813,8 +813,8 @@ int zz =0;
 
 Vector3 temp = transform.position;
 // Pin x and z to 0 and the yaw to 310, so physics can only move the player vertically.
-temp.x = (float)((int)xx); 
-temp.z = (float)((int)zz); 
+temp.x = xx; 
+temp.z = zz; 
 transform.position = temp;
 	
 	transform.eulerAngles = new Vector3(0, 310, 0);
