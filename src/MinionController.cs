@@ -455,11 +455,10 @@ GameObject.Find("Termometr").GetComponent<Renderer>().enabled = false;
 GameObject.Find("Lzy").GetComponent<Renderer>().enabled = false;
 		
 		
-int y =3;
 // Each round restarts from height 3, so a player left below the fall line does not trigger slow
 // motion at once.
 Vector3 temp = transform.position;
-temp.y = y; 
+temp.y = 3; 
 transform.position = temp;
 GetComponent<Rigidbody>().velocity = Vector3.zero;
 		
@@ -479,9 +478,8 @@ Game="Scores";
 StartCoroutine (GetScore ());
 
 
-float pos = 0.8f;
 Vector3 temp = GameObject.Find("GUI_Text_Ranking").transform.position;
-temp.y = pos; 
+temp.y = 0.8f; 
 GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 		
 }
@@ -553,9 +551,8 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 			// fully off screen.
 			if (GameObject.Find("GUI_Text_Ranking").transform.position.y > pos1+2.5f){
 				
-			float pos = pos1+2.5f;
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = pos; 
+			temp1.y = pos1+2.5f; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
@@ -579,9 +576,8 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 
 			if (GameObject.Find("GUI_Text_Ranking").transform.position.y < pos1){
 				
-				float pos = pos1;
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = pos; 
+			temp1.y = pos1; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
@@ -738,9 +734,8 @@ Application.LoadLevel(0);
 
 if (GUI.Button (new Rect (Screen.width*10/100,Screen.height*50/100,Screen.width*38/100,Screen.height*10/100),"FPS" ,BUTTON_STYLE)) {
 	
-float pos = 0.99f;
 Vector3 temp = GameObject.Find("FPS").transform.position;
-temp.y = pos; 
+temp.y = 0.99f; 
 GameObject.Find("FPS").transform.position = temp;
 				
 		}	
@@ -807,14 +802,12 @@ public virtual IEnumerator Potaty_position() {
 if (one_Potaty_position ==1){
 	one_Potaty_position =0;
 	
-int xx =0;
-int zz =0;
 
 
 Vector3 temp = transform.position;
 // Pin x and z to 0 and the yaw to 310, so physics can only move the player vertically.
-temp.x = xx; 
-temp.z = zz; 
+temp.x = 0; 
+temp.z = 0; 
 transform.position = temp;
 	
 	transform.eulerAngles = new Vector3(0, 310, 0);
