@@ -534,7 +534,7 @@ my_name =  Regex.Replace(my_name,"[^a-zA-Z0-9ąęłśżźćń:);>*<3_]","");
 // SCORES
 if (Game == "Scores"){
 	
-	float pos1 = 0.8f;
+	float ranking_start_y = 0.8f;
 	
 	
 przezroczyste(3,3,94,94);
@@ -549,10 +549,10 @@ GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 
 			// Scrolling is clamped to y between 0.8 and 3.3 in 0.2 steps, so the list cannot move
 			// fully off screen.
-			if (GameObject.Find("GUI_Text_Ranking").transform.position.y > pos1+2.5f){
+			if (GameObject.Find("GUI_Text_Ranking").transform.position.y > ranking_start_y+2.5f){
 				
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = pos1+2.5f; 
+			temp1.y = ranking_start_y+2.5f; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
@@ -574,10 +574,10 @@ Vector3 temp = GameObject.Find("GUI_Text_Ranking").transform.position;
 temp.y = GameObject.Find("GUI_Text_Ranking").transform.position.y-0.2f; 
 GameObject.Find("GUI_Text_Ranking").transform.position = temp;
 
-			if (GameObject.Find("GUI_Text_Ranking").transform.position.y < pos1){
+			if (GameObject.Find("GUI_Text_Ranking").transform.position.y < ranking_start_y){
 				
 			Vector3 temp1 = GameObject.Find("GUI_Text_Ranking").transform.position;
-			temp1.y = pos1; 
+			temp1.y = ranking_start_y; 
 			GameObject.Find("GUI_Text_Ranking").transform.position = temp1;
 				
 				
