@@ -70,7 +70,7 @@ namespace Game.Tests
 			PlayerPrefs.SetInt("GameRun", 3);
 			Session room = Play.Start("1", data, proxy: Proxy(server));
 			STATSX stats = Engine.Objects.Select(o => o.GetComponent<STATSX>()).FirstOrDefault(s => s != null);
-			Assert.NotNull(stats); // scene 1 holds STATSX (issue 3)
+			Assert.NotNull(stats); // scene 1 holds STATSX
 
 			room.Run("wait 9.5");
 			Submission first = Assert.Single(Sent(server, "/testy/STATSX_add.php"));
