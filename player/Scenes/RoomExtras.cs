@@ -18,21 +18,21 @@ namespace Player
 			// The creature falls (gravity) and walks toward POU; from z -7 and below it always walks.
 			GameObject creature = Make("Creature", 0, 0, -10);
 			creature.With<Rigidbody>();
-			Creature c = creature.With<Creature>();
-			c.LeftEye = Eye("Creature-LeftEye", 0.4f);
-			c.RightEye = Eye("Creature-RightEye", 0.4f);
-			c.Shit1 = Part("Creature-Shit1"); c.Shit2 = Part("Creature-Shit2");
-			c.Shit3 = Part("Creature-Shit3"); c.Shit4 = Part("Creature-Shit4");
+			Creature creatureScript = creature.With<Creature>();
+			creatureScript.LeftEye = Eye("Creature-LeftEye", 0.4f);
+			creatureScript.RightEye = Eye("Creature-RightEye", 0.4f);
+			creatureScript.Shit1 = Part("Creature-Shit1"); creatureScript.Shit2 = Part("Creature-Shit2");
+			creatureScript.Shit3 = Part("Creature-Shit3"); creatureScript.Shit4 = Part("Creature-Shit4");
 
-			RandomColorEyeBlinker r = Make("ColorBlinker", -3, -2, 5).With<RandomColorEyeBlinker>();
-			r.LeftEye = Eye("ColorBlinker-LeftEye", 0.4f);
-			r.RightEye = Eye("ColorBlinker-RightEye", 0.4f);
-			r.Shit1 = Part("ColorBlinker-Shit1"); r.Shit2 = Part("ColorBlinker-Shit2");
-			r.Shit3 = Part("ColorBlinker-Shit3"); r.Shit4 = Part("ColorBlinker-Shit4");
+			RandomColorEyeBlinker colorBlinker = Make("ColorBlinker", -3, -2, 5).With<RandomColorEyeBlinker>();
+			colorBlinker.LeftEye = Eye("ColorBlinker-LeftEye", 0.4f);
+			colorBlinker.RightEye = Eye("ColorBlinker-RightEye", 0.4f);
+			colorBlinker.Shit1 = Part("ColorBlinker-Shit1"); colorBlinker.Shit2 = Part("ColorBlinker-Shit2");
+			colorBlinker.Shit3 = Part("ColorBlinker-Shit3"); colorBlinker.Shit4 = Part("ColorBlinker-Shit4");
 
-			EyeBlinker e = Make("EyeBlinker", 6, 0, 6).With<EyeBlinker>();
-			e.LeftEye = Eye("EyeBlinker-LeftEye", 0.35f);
-			e.RightEye = Eye("EyeBlinker-RightEye", 0.35f);
+			EyeBlinker eyeBlinker = Make("EyeBlinker", 6, 0, 6).With<EyeBlinker>();
+			eyeBlinker.LeftEye = Eye("EyeBlinker-LeftEye", 0.35f);
+			eyeBlinker.RightEye = Eye("EyeBlinker-RightEye", 0.35f);
 
 			// Spawners: delays time_respawn-5..+4 s (Respawn_Object, the offset ones), time_respawn..+29 s (TimedSpawner).
 			Respawn_Object respawn = Make("Respawn_Object").With<Respawn_Object>();
@@ -57,14 +57,14 @@ namespace Player
 			falling.x_max = 3;
 			GameObject cloud = Make("FallingCloud", 0, 5, 8);
 			cloud.With<AudioSource>().clip = Clip("cloud_rain");
-			FallingCloud fc = cloud.With<FallingCloud>();
-			fc.x_min = -5;
-			fc.x_max = 5;
-			fc.chmurka = true;
-			fc.Effect1 = Make("FallingCloud-Effect1", 0, 5, 8);
-			fc.Effect1.With<ParticleEmitter>();
-			fc.Effect2 = Make("FallingCloud-Effect2", 0, 5, 8);
-			fc.Effect2.With<ParticleEmitter>();
+			FallingCloud fallingCloud = cloud.With<FallingCloud>();
+			fallingCloud.x_min = -5;
+			fallingCloud.x_max = 5;
+			fallingCloud.chmurka = true;
+			fallingCloud.Effect1 = Make("FallingCloud-Effect1", 0, 5, 8);
+			fallingCloud.Effect1.With<ParticleEmitter>();
+			fallingCloud.Effect2 = Make("FallingCloud-Effect2", 0, 5, 8);
+			fallingCloud.Effect2.With<ParticleEmitter>();
 
 			Make("CameraTarget", 0, 5, -10).With<FollowTransform>().targetTransform = pou.transform;
 
