@@ -154,12 +154,12 @@ namespace UnityEngine
 			}
 		}
 
-		private static MethodInfo FindMethod(Type type, string name, int args)
+		private static MethodInfo FindMethod(Type type, string name, int argumentCount)
 		{
 			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 			{
 				MethodInfo method = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-					.FirstOrDefault(mi => mi.Name == name && (mi.GetParameters().Length == args || mi.GetParameters().Length == 0 && name != "OnAudioFilterRead"));
+					.FirstOrDefault(mi => mi.Name == name && (mi.GetParameters().Length == argumentCount || mi.GetParameters().Length == 0 && name != "OnAudioFilterRead"));
 				if (method != null) return method;
 			}
 			return null;
