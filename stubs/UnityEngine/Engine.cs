@@ -113,8 +113,7 @@ namespace UnityEngine
 			Time.deltaTime = FrameStep * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Input.BeginFrame();
-			List<MonoBehaviour> live = Scripts();
-			foreach (MonoBehaviour m in live) if (!m.awoken) Awake(m);
+			foreach (MonoBehaviour m in Scripts()) if (!m.awoken) Awake(m);
 			foreach (MonoBehaviour m in Scripts()) if (!m.started && m.enabled) { m.started = true; Send(m, "Start"); }
 			Physics.Step();
 			AudioSource.Step();
