@@ -3,7 +3,7 @@ using System.Collections;
 
 public partial class PouController : MonoBehaviour
 {
-    public void ShowCap9()
+    public void czapka9_on()
     {
         // Renderer.enabled only hides or shows the mesh. GameObject.Find returns null when the
         // name is missing, so a renamed part makes the next access throw.
@@ -17,7 +17,7 @@ public partial class PouController : MonoBehaviour
         GameObject.Find("Czapka9-2").GetComponent<Renderer>().enabled = false;
     }
 
-    public void ShowCap10()
+    public void czapka10_on()
     {
         GameObject.Find("Czapka10-1").GetComponent<Renderer>().enabled = true;
         GameObject.Find("Czapka10-2").GetComponent<Renderer>().enabled = true;
@@ -396,9 +396,9 @@ public partial class PouController : MonoBehaviour
         if (I_have_czapka8 == 1)
             czapka8_on();
         if (I_have_czapka9 == 1)
-            ShowCap9();
+            czapka9_on();
         if (I_have_czapka10 == 1)
-            ShowCap10();
+            czapka10_on();
         if (I_have_okular == 1)
             okular_on();
         if (I_have_okulary == 1)

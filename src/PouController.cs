@@ -733,7 +733,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             if (hit.gameObject.tag == "czapka9")
             {
                 menu_shop_czapka9 = true;
-                ShowCap9();
+                czapka9_on();
             }
             else
             {
@@ -743,7 +743,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             if (hit.gameObject.tag == "czapka10")
             {
                 menu_shop_czapka10 = true;
-                ShowCap10();
+                czapka10_on();
             }
             else
             {
