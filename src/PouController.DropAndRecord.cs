@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 public partial class PouController : MonoBehaviour
 {
-    IEnumerator Play3DSound()
+    IEnumerator drop_shit()
     {
     if (can_speak_now == true)
     {
@@ -35,7 +35,7 @@ public partial class PouController : MonoBehaviour
     hack_save();
     }
 
-    IEnumerator poop(string fileName)
+    IEnumerator record_word(string fileName)
     {
     // The path is set only when this call records, so a call during a recording does not
     // change pstrFilename for the save under way.
