@@ -15,9 +15,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public BuyMeSpeechGenerator(PouController self_)
+		public BuyMeSpeechGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -30,9 +30,9 @@ public partial class PouController : MonoBehaviour
 		{
 			internal PouController Owner;
 
-			public BuyMeSpeechEnumerator(PouController self_)
+			public BuyMeSpeechEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			/// <summary>
@@ -84,9 +84,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public MenuBuyMeGenerator(PouController self_)
+		public MenuBuyMeGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -99,9 +99,9 @@ public partial class PouController : MonoBehaviour
 		{
 			internal PouController Owner;
 
-			public MenuBuyMeEnumerator(PouController self_)
+			public MenuBuyMeEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -167,9 +167,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public NeedsSpeechGenerator(PouController self_)
+		public NeedsSpeechGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -182,9 +182,9 @@ public partial class PouController : MonoBehaviour
 		{
 			internal PouController Owner;
 
-			public NeedsSpeechEnumerator(PouController self_)
+			public NeedsSpeechEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -298,9 +298,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public RandomShitGenerator(PouController self_)
+		public RandomShitGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -315,9 +315,9 @@ public partial class PouController : MonoBehaviour
 
 			internal PouController Owner;
 
-			public RandomShitEnumerator(PouController self_)
+			public RandomShitEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -398,9 +398,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public HealthResetGenerator(PouController self_)
+		public HealthResetGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -413,9 +413,9 @@ public partial class PouController : MonoBehaviour
 		{
 			internal PouController Owner;
 
-			public HealthResetEnumerator(PouController self_)
+			public HealthResetEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -465,9 +465,9 @@ public partial class PouController : MonoBehaviour
 	{
 		internal PouController Owner;
 
-		public LevelUpGenerator(PouController self_)
+		public LevelUpGenerator(PouController owner)
 		{
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
@@ -480,9 +480,9 @@ public partial class PouController : MonoBehaviour
 		{
 			internal PouController Owner;
 
-			public LevelUpEnumerator(PouController self_)
+			public LevelUpEnumerator(PouController owner)
 			{
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
@@ -541,10 +541,10 @@ public partial class PouController : MonoBehaviour
 
 		internal PouController Owner;
 
-		public LoadFileGenerator(string file, PouController self_)
+		public LoadFileGenerator(string file, PouController owner)
 		{
 			FileName = file;
-			Owner = self_;
+			Owner = owner;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WWW> GetEnumerator()
@@ -563,10 +563,10 @@ public partial class PouController : MonoBehaviour
 
 			internal PouController Owner;
 
-			public LoadFileEnumerator(string file, PouController self_)
+			public LoadFileEnumerator(string file, PouController owner)
 			{
 				FileName = file;
-				Owner = self_;
+				Owner = owner;
 			}
 
 			public override bool MoveNext()
