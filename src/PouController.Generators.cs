@@ -288,7 +288,7 @@ public partial class PouController : MonoBehaviour
 			{
 				// Range(int, int) with ints gives 40 to 49 whole seconds; the pause runs before
 				// one_say_what_feel is set again, so talks are at least 40 s apart.
-				return Yield(12, new WaitForSeconds((float)UnityEngine.Random.Range(40, 50)));
+				return Yield(12, new WaitForSeconds(UnityEngine.Random.Range(40, 50)));
 			}
 		}
 	}

@@ -11,15 +11,15 @@ public partial class PouController : MonoBehaviour
 		if (one_tv == true) {
 			one_tv = false;
 			StartCoroutine(say_to_me("im.wav"));
-			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = (Texture)tv1;
-			yield return new WaitForSeconds((float)(1));
-			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = (Texture)tv2;
-			yield return new WaitForSeconds((float)(1));
-			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = (Texture)tv3;
-			yield return new WaitForSeconds((float)(1));
-			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = (Texture)tv4;
-			yield return new WaitForSeconds((float)(1));
-			StartCoroutine(play_add((int)(1), (int)(1)));
+			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv1;
+			yield return new WaitForSeconds(1);
+			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv2;
+			yield return new WaitForSeconds(1);
+			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv3;
+			yield return new WaitForSeconds(1);
+			GameObject.Find("TV-ekran").GetComponent<Renderer>().material.mainTexture = tv4;
+			yield return new WaitForSeconds(1);
+			StartCoroutine(play_add(1, 1));
 			one_tv = true;
 		}
 	}
@@ -42,7 +42,7 @@ public partial class PouController : MonoBehaviour
 	public virtual System.Collections.IEnumerator PlayRandomSound() {
 		string music = default(string);
 		int random_sound = default(int);
-		random_sound = UnityEngine.Random.Range((int)(1), (int)(5));
+		random_sound = UnityEngine.Random.Range(1, 5);
 		GetComponent<AudioSource>().Stop();
 		WWW www = new WWW(music);
 		yield return www;
@@ -79,7 +79,7 @@ public partial class PouController : MonoBehaviour
 		for (var i = 0; i < dataSource.Length; i++) {
 			intData[i] = (short) (dataSource[i]*rescaleFactor);
 			var byteArr = new byte[2];
-			byteArr = BitConverter.GetBytes((short)intData[i]);
+			byteArr = BitConverter.GetBytes(intData[i]);
 			byteArr.CopyTo(bytesData, i * 2);
 		}
 		fileStream.Write(bytesData, 0, bytesData.Length);
@@ -95,7 +95,7 @@ public partial class PouController : MonoBehaviour
 		fileStream.Write(wave, 0, 4);
 		var fmt = System.Text.Encoding.UTF8.GetBytes("fmt ");
 		fileStream.Write(fmt, 0, 4);
-		var subChunk1 = BitConverter.GetBytes((int)16);
+		var subChunk1 = BitConverter.GetBytes(16);
 		fileStream.Write(subChunk1, 0, 4);
 		var two = 2;
 		var audioFormat = 1;
@@ -122,8 +122,8 @@ public partial class PouController : MonoBehaviour
 	}
 	
 	public virtual System.Collections.IEnumerator postScore(object pou_name, object pou_email, object pou_password) {
-		int full = (int)(1);
-		if (demo == (int)(1)) full = (int)(0);
+		int full = 1;
+		if (demo == 1) full = 0;
 		string highscore_url = (addScoreUrl + "pou_name=") + WWW.EscapeURL((string)(pou_name)) + "&device=" + WWW.EscapeURL(device) + "&coins=" + money + "&day=" + durationInstall.Days + "&hour=" + durationInstall.Hours + "&minutes=" + durationInstall.Minutes + "&level=" + level + "&full=" + full + "&buy1=" + buy1 + "&buy2=" + buy2 + "&buy3=" + buy3 + "&buy4=" + buy4 + "&buy5=" + buy5 + "&buy6=" + buy6 + "&buy7=" + buy7 + "&buy8=" + buy8 + "&buy9=" + buy9 + "&buy10=" + buy10 + "&Android_ID=" + WWW.EscapeURL(Android_ID) + "&LANGUAGE=" + WWW.EscapeURL(LANGUAGE) + "&TimeInstall=" + WWW.EscapeURL(TimeInstall.ToString()) + "&game_run=" + game_run + "&time_carre_pou=" + time_carre_pou + "&bad_answer=" + bad_answer + "&good_answer=" + good_answer + "&goal_scores=" + goal_scores + "&find_coin=" + find_coin + "&krecik_found=" + krecik_found + "&shit=" + shit;
 		// The account goes in the posted form, not in the address that servers log.
 		WWWForm account = new WWWForm();
@@ -137,12 +137,12 @@ public partial class PouController : MonoBehaviour
 	public virtual System.Collections.IEnumerator Internet_connection() {
 		internet_test = new WWW( "http://game-server.example/index.htm");
 		yield return internet_test;
-		if (!string.IsNullOrEmpty (internet_test.error)) internet = (int)(0); else internet = (int)(1);
+		if (!string.IsNullOrEmpty (internet_test.error)) internet = 0; else internet = 1;
 	}
 	
 	public virtual System.Collections.IEnumerator getScores() {
-		if (internet == (int)(1) && one_getscores == (int)(0)) {
-			one_getscores = (int)(1);
+		if (internet == 1 && one_getscores == 0) {
+			one_getscores = 1;
 			GameObject.Find("poul_save").GetComponent<GUIText>().text = "Loading Save";
 			hs_get = new WWW(highscoreUrl);
 			yield return hs_get;
@@ -168,7 +168,7 @@ public partial class PouController : MonoBehaviour
 		profil_coins = new WWW(profil_read);
 		yield return profil_coins;
 		profil_coins_string = profil_coins.text;
-		profil_coins_int = (int)(UnityBuiltins.parseInt(profil_coins_string));
+		profil_coins_int = UnityBuiltins.parseInt(profil_coins_string);
 		search = "pou_name";
 		profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("pou_name");
 		profil_name = new WWW(profil_read);
@@ -183,50 +183,50 @@ public partial class PouController : MonoBehaviour
 		profil_game_run = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("game_run"));
 		yield return profil_game_run;
 		int profil_game_run_int = default(int);
-		profil_game_run_int = (int)(UnityBuiltins.parseInt(profil_game_run.text));
+		profil_game_run_int = UnityBuiltins.parseInt(profil_game_run.text);
 		WWW profil_time_carre_pou = default(WWW);
 		profil_time_carre_pou = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("time_carre_pou"));
 		yield return profil_time_carre_pou;
 		int profil_time_carre_pou_int = default(int);
-		profil_time_carre_pou_int = (int)(UnityBuiltins.parseInt(profil_time_carre_pou.text));
+		profil_time_carre_pou_int = UnityBuiltins.parseInt(profil_time_carre_pou.text);
 		WWW profil_bad_answer = default(WWW);
 		profil_bad_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("bad_answer"));
 		yield return profil_bad_answer;
 		int profil_bad_answer_int = default(int);
-		profil_bad_answer_int = (int)(UnityBuiltins.parseInt(profil_bad_answer.text));
+		profil_bad_answer_int = UnityBuiltins.parseInt(profil_bad_answer.text);
 		WWW profil_good_answer = default(WWW);
 		profil_good_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("good_answer"));
 		yield return profil_good_answer;
 		int profil_good_answer_int = default(int);
-		profil_good_answer_int = (int)(UnityBuiltins.parseInt(profil_good_answer.text));
+		profil_good_answer_int = UnityBuiltins.parseInt(profil_good_answer.text);
 		WWW profil_goal_scores = default(WWW);
 		profil_goal_scores = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("goal_scores"));
 		yield return profil_goal_scores;
 		int profil_goal_scores_int = default(int);
-		profil_goal_scores_int = (int)(UnityBuiltins.parseInt(profil_goal_scores.text));
+		profil_goal_scores_int = UnityBuiltins.parseInt(profil_goal_scores.text);
 		WWW profil_find_coin = default(WWW);
 		profil_find_coin = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("find_coin"));
 		yield return profil_find_coin;
 		int profil_find_coin_int = default(int);
-		profil_find_coin_int = (int)(UnityBuiltins.parseInt(profil_find_coin.text));
+		profil_find_coin_int = UnityBuiltins.parseInt(profil_find_coin.text);
 		WWW profil_krecik_found = default(WWW);
 		profil_krecik_found = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("krecik_found"));
 		yield return profil_krecik_found;
 		int profil_krecik_found_int = default(int);
-		profil_krecik_found_int = (int)(UnityBuiltins.parseInt(profil_krecik_found.text));
+		profil_krecik_found_int = UnityBuiltins.parseInt(profil_krecik_found.text);
 		WWW profil_shit = default(WWW);
 		profil_shit = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("shit"));
 		yield return profil_shit;
 		int profil_shit_int = default(int);
-		profil_shit_int = (int)(UnityBuiltins.parseInt(profil_shit.text));
+		profil_shit_int = UnityBuiltins.parseInt(profil_shit.text);
 		WWW profil_level = default(WWW);
 		profil_level = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("level"));
 		yield return profil_level;
 		int profil_level_int = default(int);
-		profil_level_int = (int)(UnityBuiltins.parseInt(profil_level.text));
-		if (profil_coins_int > (int)(50)) {
+		profil_level_int = UnityBuiltins.parseInt(profil_level.text);
+		if (profil_coins_int > 50) {
 			pou_name = profil_name_string;
-			money = (int)(profil_coins_int);
+			money = profil_coins_int;
 			PlayerPrefs.SetString("pou_name", profil_name_string);
 			PlayerPrefs.SetString("money", profil_coins_string);
 			PlayerPrefs.SetInt("bad_answer", profil_bad_answer_int);
@@ -243,17 +243,17 @@ public partial class PouController : MonoBehaviour
 	}
 	
 	public virtual System.Collections.IEnumerator scrool() {
-		if (!(ScrollOffset <= (int)(9))) ScrollOffset = (int)(0);
-		if (scrool_on == (int)(0)) {
+		if (!(ScrollOffset <= 9)) ScrollOffset = 0;
+		if (scrool_on == 0) {
 			float j = default(float);
 			Vector3 k = poul_save.transform.position;
 			float l = default(float);
 			Vector3 r = default(Vector3);
-			scrool_on = (int)(1);
+			scrool_on = 1;
 			ScrollOffset += 0.15f;
 			poul_save.transform.position = r = new Vector3(k.x, j = 0 + ScrollOffset, l = k.z);
-			yield return new WaitForSeconds((float)(2));
-			scrool_on = (int)(0);
+			yield return new WaitForSeconds(2);
+			scrool_on = 0;
 		}
 	}
 }
