@@ -97,10 +97,9 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator Fart()
     {
-        bool g = true;
         // oneSayFart works as a reentry lock. While it is false, a new Fart call ends at once
         // without queueing anything.
-        if (oneSayFart == g)
+        if (oneSayFart)
         {
             oneSayFart = false;
             // The integer overload of Random.Range excludes its upper bound, so the delay is a
@@ -114,10 +113,9 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator one_shit()
     {
-        bool afw = true;
         // Both branches lift the pet by 0.9, spawn the object and take 3 food. Only when speaking
         // is allowed are the two voice lines played around the wait.
-        if (can_speak_now == afw)
+        if (can_speak_now)
         {
             StartCoroutine(say_to_me("fart.wav"));
             Vector3 position = petTransform.transform.position;
@@ -146,8 +144,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator SayNo()
     {
-        bool g = true;
-        if (oneSayNo == g)
+        if (oneSayNo)
         {
             oneSayNo = false;
             StartCoroutine(say_to_me("no.wav"));
@@ -158,8 +155,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator SayPoor()
     {
-        bool g = true;
-        if (oneSayPoor == g)
+        if (oneSayPoor)
         {
             oneSayPoor = false;
             StartCoroutine(say_to_me("im.wav"));
@@ -172,8 +168,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator ToggleLights()
     {
-        bool g = true;
-        if (wlacznik_on == g)
+        if (wlacznik_on)
         {
             wlacznik_on = false;
             // Each light flips its own state rather than being set to one value, so lights that
@@ -239,8 +234,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator play_add(int play_point, int play_time_delay)
     {
-        bool g = true;
-        if (play_one == g)
+        if (play_one)
         {
             play_one = false;
             // The points are added at once. The lock only delays the save and blocks further adds
@@ -254,8 +248,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator energy_add(int energy_point, int energy_time_delay)
     {
-        bool g = true;
-        if (energy_one == g)
+        if (energy_one)
         {
             energy_one = false;
             energy += energy_point;
@@ -267,8 +260,7 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator OneSound(AudioClip name, float volume, float time_sound)
     {
-        bool g = true;
-        if (one_sound_on == g)
+        if (one_sound_on)
         {
             one_sound_on = false;
             // The clip played is always basket_sound, and the volume scale is 1 divided by this
@@ -282,10 +274,9 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator learn_word(string file)
     {
-        bool afu = true;
         // The path is set only when this call records, so a call during a recording does not
         // change the file name of the save under way.
-        if (mic_on == afu)
+        if (mic_on)
         {
             pstrFilename = Application.temporaryCachePath + "/" + file;
             mic_on = false;
@@ -326,14 +317,13 @@ public partial class PouController : MonoBehaviour
 
     public IEnumerator speak()
     {
-        bool g = true;
-        if (can_speak == g)
+        if (can_speak)
         {
             can_speak = false;
             // With integer bounds the maximum is excluded, so speak_random is 1, 2, 3 or 4, and
             // exactly one of the four branches below runs.
             speak_random = Random.Range(1, 5);
-            if (one_speak == g)
+            if (one_speak)
             {
                 one_speak = false;
                 if (speak_random == 1)
@@ -542,10 +532,9 @@ public partial class PouController : MonoBehaviour
 
     public void menu_school2()
     {
-        bool g = true;
         // menu_school is false while a word is being recorded, so in that time this leaves
         // learning mode and sets main_menu to 1.
-        if (menu_school == g)
+        if (menu_school)
         {
             learn_on = true;
             can_speak_now = false;
@@ -562,11 +551,10 @@ public partial class PouController : MonoBehaviour
 
     public void Next_Place()
     {
-        bool g = true;
         // go_jump_place is cleared before the move, and this method never sets it back, so only
         // the first call after it is set to true teleports the pet. A jump_place outside 1 to 11
         // still clears the flag without moving the pet.
-        if (go_jump_place == g)
+        if (go_jump_place)
         {
             go_jump_place = false;
             if (jump_place == 1)

@@ -26,10 +26,8 @@ public partial class PouController : MonoBehaviour {
 	/// </summary>
 	public virtual  IEnumerator  IdleRoutine (){
 		
-		bool  boo1= true ;
-		
 		StartCoroutine(Time_Play_Game());
-		if(one_idle==boo1){
+		if(one_idle){
 		one_idle=false;
 		wear_me();
 		Pou_fat_overclock();
@@ -112,15 +110,12 @@ public partial class PouController : MonoBehaviour {
 	}
 	public virtual  IEnumerator  BlinkEyesRoutine(){
 		
-		bool  i=true ;
-		
-		
 		// Y scales: awake open 0.232, closed 0.132. When energy is 20 or less, eyes rest at 0.132
 		// and close to 0.088. Asleep, they stay at 0.088 without touching oko_mruga.
 		if(!sleep_now)
 		{	if(energy>20){
 				
-				if(oko_mruga==i) {
+				if(oko_mruga) {
 					oko_mruga=false;
 					// The int overload excludes the max, so the wait is a whole 1 to 5 seconds.
 					yield return new WaitForSeconds(Random.Range(1,6));
@@ -134,7 +129,7 @@ public partial class PouController : MonoBehaviour {
 						
 			}else{
 				
-				if(oko_mruga==i) {
+				if(oko_mruga) {
 					oko_mruga=false;
 					// Random.Range with equal int bounds returns that bound, so a tired pet always
 					// waits exactly 1 second before blinking.
@@ -179,10 +174,9 @@ public partial class PouController : MonoBehaviour {
 	}
 
 	public virtual  IEnumerator  MessageClear (){
-		bool  i=true ;
 		// The guard keeps one pending clear at a time, so a message shown during the wait is
 		// cleared early.
-		if(one_message==i) {
+		if(one_message) {
 			one_message=false;
 			yield return new WaitForSeconds(6);
 			message = string.Empty;

@@ -291,9 +291,8 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
 
     public virtual IEnumerator say_what_feel()
     {
-        const bool tru = true;
         // This runs only when speech is allowed and no earlier run is still in its quiet period.
-        if (can_speak == tru && one_say_what_feel == tru)
+        if (can_speak && one_say_what_feel)
         {
             // The flag is cleared before the first yield, so calls made while this sequence is
             // waiting do nothing.
@@ -395,8 +394,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
     /// </summary>
     public virtual IEnumerator play_sound(AudioClip play_sound_mp3)
     {
-        const bool tru = true;
-        if (one_play_sound == tru)
+        if (one_play_sound)
         {
 
             one_play_sound = false;
@@ -482,8 +480,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
     /// </summary>
     public virtual IEnumerator OnControllerColliderHit(ControllerColliderHit hit)
     {
-        const bool tru = true;
-        if (one_on_controller_Hit == tru)
+        if (one_on_controller_Hit)
         {
             one_on_controller_Hit = false;
             if (hit.gameObject.tag == "need_level_1") message = I_NEED + " LEVEL 1";
@@ -886,7 +883,7 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
             if (hit.gameObject.tag == "matma") menu_matma = true; else menu_matma = false;
             if (hit.gameObject.tag == "wlacznik") menu_wlacznik = true; else menu_wlacznik = false;
             yield return new WaitForSeconds(wait_collision);
-            one_on_controller_Hit = tru;
+            one_on_controller_Hit = true;
         }
     }
     /// <summary>
