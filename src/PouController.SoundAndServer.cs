@@ -25,8 +25,7 @@ public partial class PouController : MonoBehaviour
 	}
 	
 	public virtual System.Collections.IEnumerator check_can_say() {
-		string music = default(string);
-		music = "file://" + Application.temporaryCachePath + "/" + "im.wav";
+		string music = "file://" + Application.temporaryCachePath + "/" + "im.wav";
 		WWW www = new WWW(music);
 		yield return www;
 		if (www.error != null) can_speak = false; else {
@@ -41,8 +40,7 @@ public partial class PouController : MonoBehaviour
 	
 	public virtual System.Collections.IEnumerator PlayRandomSound() {
 		string music = default(string);
-		int random_sound = default(int);
-		random_sound = UnityEngine.Random.Range(1, 5);
+		int random_sound = UnityEngine.Random.Range(1, 5);
 		GetComponent<AudioSource>().Stop();
 		WWW www = new WWW(music);
 		yield return www;
@@ -174,56 +172,36 @@ public partial class PouController : MonoBehaviour
 		profil_name = new WWW(profil_read);
 		yield return profil_name;
 		profil_name_string = profil_name.text;
-		WWW profil_TimeInstall = default(WWW);
-		profil_TimeInstall = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("TimeInstall"));
+		WWW profil_TimeInstall = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("TimeInstall"));
 		yield return profil_TimeInstall;
-		string profil_TimeInstall_string = default(string);
-		profil_TimeInstall_string = profil_TimeInstall.text;
-		WWW profil_game_run = default(WWW);
-		profil_game_run = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("game_run"));
+		string profil_TimeInstall_string = profil_TimeInstall.text;
+		WWW profil_game_run = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("game_run"));
 		yield return profil_game_run;
-		int profil_game_run_int = default(int);
-		profil_game_run_int = UnityBuiltins.parseInt(profil_game_run.text);
-		WWW profil_time_carre_pou = default(WWW);
-		profil_time_carre_pou = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("time_carre_pou"));
+		int profil_game_run_int = UnityBuiltins.parseInt(profil_game_run.text);
+		WWW profil_time_carre_pou = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("time_carre_pou"));
 		yield return profil_time_carre_pou;
-		int profil_time_carre_pou_int = default(int);
-		profil_time_carre_pou_int = UnityBuiltins.parseInt(profil_time_carre_pou.text);
-		WWW profil_bad_answer = default(WWW);
-		profil_bad_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("bad_answer"));
+		int profil_time_carre_pou_int = UnityBuiltins.parseInt(profil_time_carre_pou.text);
+		WWW profil_bad_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("bad_answer"));
 		yield return profil_bad_answer;
-		int profil_bad_answer_int = default(int);
-		profil_bad_answer_int = UnityBuiltins.parseInt(profil_bad_answer.text);
-		WWW profil_good_answer = default(WWW);
-		profil_good_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("good_answer"));
+		int profil_bad_answer_int = UnityBuiltins.parseInt(profil_bad_answer.text);
+		WWW profil_good_answer = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("good_answer"));
 		yield return profil_good_answer;
-		int profil_good_answer_int = default(int);
-		profil_good_answer_int = UnityBuiltins.parseInt(profil_good_answer.text);
-		WWW profil_goal_scores = default(WWW);
-		profil_goal_scores = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("goal_scores"));
+		int profil_good_answer_int = UnityBuiltins.parseInt(profil_good_answer.text);
+		WWW profil_goal_scores = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("goal_scores"));
 		yield return profil_goal_scores;
-		int profil_goal_scores_int = default(int);
-		profil_goal_scores_int = UnityBuiltins.parseInt(profil_goal_scores.text);
-		WWW profil_find_coin = default(WWW);
-		profil_find_coin = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("find_coin"));
+		int profil_goal_scores_int = UnityBuiltins.parseInt(profil_goal_scores.text);
+		WWW profil_find_coin = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("find_coin"));
 		yield return profil_find_coin;
-		int profil_find_coin_int = default(int);
-		profil_find_coin_int = UnityBuiltins.parseInt(profil_find_coin.text);
-		WWW profil_krecik_found = default(WWW);
-		profil_krecik_found = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("krecik_found"));
+		int profil_find_coin_int = UnityBuiltins.parseInt(profil_find_coin.text);
+		WWW profil_krecik_found = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("krecik_found"));
 		yield return profil_krecik_found;
-		int profil_krecik_found_int = default(int);
-		profil_krecik_found_int = UnityBuiltins.parseInt(profil_krecik_found.text);
-		WWW profil_shit = default(WWW);
-		profil_shit = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("shit"));
+		int profil_krecik_found_int = UnityBuiltins.parseInt(profil_krecik_found.text);
+		WWW profil_shit = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("shit"));
 		yield return profil_shit;
-		int profil_shit_int = default(int);
-		profil_shit_int = UnityBuiltins.parseInt(profil_shit.text);
-		WWW profil_level = default(WWW);
-		profil_level = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("level"));
+		int profil_shit_int = UnityBuiltins.parseInt(profil_shit.text);
+		WWW profil_level = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("level"));
 		yield return profil_level;
-		int profil_level_int = default(int);
-		profil_level_int = UnityBuiltins.parseInt(profil_level.text);
+		int profil_level_int = UnityBuiltins.parseInt(profil_level.text);
 		if (profil_coins_int > 50) {
 			pou_name = profil_name_string;
 			money = profil_coins_int;
@@ -245,13 +223,10 @@ public partial class PouController : MonoBehaviour
 	public virtual System.Collections.IEnumerator scrool() {
 		if (!(ScrollOffset <= 9)) ScrollOffset = 0;
 		if (scrool_on == 0) {
-			float j = default(float);
-			Vector3 k = poul_save.transform.position;
-			float l = default(float);
-			Vector3 r = default(Vector3);
+			Vector3 position = poul_save.transform.position;
 			scrool_on = 1;
 			ScrollOffset += 0.15f;
-			poul_save.transform.position = r = new Vector3(k.x, j = 0 + ScrollOffset, l = k.z);
+			poul_save.transform.position = new Vector3(position.x, ScrollOffset, position.z);
 			yield return new WaitForSeconds(2);
 			scrool_on = 0;
 		}
