@@ -102,7 +102,7 @@ public partial class PouController : MonoBehaviour {
 				
 				// -2 is SleepTimeout.SystemSetting, which returns screen dimming to the device
 				// default before leaving.
-				Screen.sleepTimeout = -2;
+				Screen.sleepTimeout = SleepTimeout.SystemSetting;
 				PlayerPrefs.SetString ("TimeStop",System.DateTime.Now .ToString());
 				print("*****live.js - loading lvl 2");
 				Application.LoadLevel(2);}

@@ -84,7 +84,7 @@ public partial class PouController : MonoBehaviour
 	}
 	
 	public virtual void WriteHeader() {
-		fileStream.Seek(0, 0);
+		fileStream.Seek(0, System.IO.SeekOrigin.Begin);
 		var riff = System.Text.Encoding.UTF8.GetBytes("RIFF");
 		fileStream.Write(riff, 0, 4);
 		var chunkSize = BitConverter.GetBytes(fileStream.Length - 8);
