@@ -448,9 +448,9 @@ public partial class PouController : MonoBehaviour
 						Owner.hack_save();
 						PlayerPrefs.SetInt("health", Owner.health);
 						Owner.hack_save();
-						// op_Addition of an empty string and the int builds the label text, so the
+						// Joining an empty string and the int builds the label text, so the
 						// field shows 0.
-						GameObject.Find("GUI_Health").GetComponent<GUIText>().text = Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, Owner.health);
+						GameObject.Find("GUI_Health").GetComponent<GUIText>().text = string.Empty + Owner.health;
 						Owner.StartCoroutine_Auto(Owner.say_to_me("ofuck.wav"));
 						return Yield(2, new WaitForSeconds(2f));
 				}
