@@ -566,11 +566,11 @@ var regulation = (Screen.width+Screen.height)*2/3 *7/100;
                         }
                         if (random_magic_box == 4)
                         {
-                            var random_SANDWICH = Random.Range(2, 4);
-                            fridge_sandwich += random_SANDWICH;
+                            var random_sandwich = Random.Range(2, 4);
+                            fridge_sandwich += random_sandwich;
                             hack_save();
                             StartCoroutine(say_to_me("wow.wav"));
-                            message = "+" + random_SANDWICH + " " + SANDWICH;
+                            message = "+" + random_sandwich + " " + SANDWICH;
                         }
                         if (random_magic_box == 5)
                         {
