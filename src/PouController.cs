@@ -206,24 +206,24 @@ public partial class PouController : MonoBehaviour
 var regulation = (Screen.width+Screen.height)*2/3 *7/100;
 		// A need value of 100 fills the bar to the full scale height. For example, food 50 on that
 		// 59-pixel scale gives 59*50/100 = 29 pixels.
-		var food2 = regulation*food/100;
+		var food_height = regulation*food/100;
 		// Rect is a struct, so the inset is copied out, changed, and assigned back. Setting the
 		// height on the returned copy alone would not change the texture.
 		Rect foodInset = GUI_Food.GetComponent<GUITexture>().pixelInset;
-		foodInset.height = food2;
+		foodInset.height = food_height;
 		GUI_Food.GetComponent<GUITexture>().pixelInset = foodInset;
-		var health2 = regulation*health/100;
+		var health_height = regulation*health/100;
 		Rect healthInset = GUI_Health.GetComponent<GUITexture>().pixelInset;
-		healthInset.height = health2;
+		healthInset.height = health_height;
 		GUI_Health.GetComponent<GUITexture>().pixelInset = healthInset;
-		var energy2 = regulation*energy/100;
+		var energy_height = regulation*energy/100;
 		Rect energyInset = GUI_Energy.GetComponent<GUITexture>().pixelInset;
-		energyInset.height = energy2;
+		energyInset.height = energy_height;
 		GUI_Energy.GetComponent<GUITexture>().pixelInset = energyInset;
-		var play2 = regulation*play/100;
+		var play_height = regulation*play/100;
 		// The play bar is drawn on the GUI_Pou texture, not on a texture named after play.
 		Rect playInset = GUI_Pou.GetComponent<GUITexture>().pixelInset;
-		playInset.height = play2;
+		playInset.height = play_height;
 		GUI_Pou.GetComponent<GUITexture>().pixelInset = playInset;
 
 
