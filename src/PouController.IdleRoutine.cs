@@ -100,8 +100,7 @@ public partial class PouController : MonoBehaviour {
 				PlayerPrefs.SetFloat("Pou_y", petTransform.transform.position.y);
 				PlayerPrefs.SetFloat("Pou_z", petTransform.transform.position.z);
 				
-				// -2 is SleepTimeout.SystemSetting, which returns screen dimming to the device
-				// default before leaving.
+				// Returns screen dimming to the device default before leaving.
 				Screen.sleepTimeout = SleepTimeout.SystemSetting;
 				PlayerPrefs.SetString ("TimeStop",System.DateTime.Now .ToString());
 				print("*****live.js - loading lvl 2");
