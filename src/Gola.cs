@@ -5,10 +5,6 @@ public class Gola
 {
     public int money;
     
-    public Gola()
-    {
-    }
-    
     public void OnControllerColliderHit(UnityEngine.ControllerColliderHit hit2)
     {
         // Only objects tagged exactly "Basketball" count; every other hit is ignored.

@@ -11,10 +11,6 @@ public class GuiTextureAwakePlacer
     
     public int y_scale;
     
-    public GuiTextureAwakePlacer()
-    {
-    }
-    
     /// <summary>
     /// Sets the inset to a percentage of the screen, e.g. x_scale 20 on a 1280 wide screen gives
     /// 256 pixels. Integer division truncates, and the result is read at Awake time.

@@ -11,10 +11,6 @@ public class GuiTextureBasicPlacer
     
     public int y_scale;
     
-    public GuiTextureBasicPlacer()
-    {
-    }
-    
     /// <summary>
     /// Inset size is x_scale and y_scale percent of the current screen, truncated to whole pixels.
     /// </summary>

@@ -13,10 +13,6 @@ public class GuiTextureDetectorPlacer
     
     public float y_detector;
     
-    public GuiTextureDetectorPlacer()
-    {
-    }
-    
     public void Awake()
     {
         // The offset only applies in portrait; in landscape y_detector keeps its serialized value.

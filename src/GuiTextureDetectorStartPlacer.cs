@@ -15,10 +15,6 @@ public class GuiTextureDetectorStartPlacer
     
     public float FHD_move;
     
-    public GuiTextureDetectorStartPlacer()
-    {
-    }
-    
     public void Start()
     {
         // Wide screens only, e.g. width 1920 gives 1920*0.002/64 = 0.06, which the control moves

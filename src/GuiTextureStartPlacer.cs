@@ -11,10 +11,6 @@ public class GuiTextureStartPlacer
     
     public int y_scale;
     
-    public GuiTextureStartPlacer()
-    {
-    }
-    
     /// <summary>
     /// Runs in Start rather than Awake, so the layout is applied after every Awake in the scene.
     /// </summary>

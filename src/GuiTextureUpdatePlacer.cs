@@ -11,10 +11,6 @@ public class GuiTextureUpdatePlacer
     
     public int y_scale;
     
-    public GuiTextureUpdatePlacer()
-    {
-    }
-    
     /// <summary>
     /// Size and place are fixed once at Awake; the empty Update never re-lays the control after a
     /// resolution change.

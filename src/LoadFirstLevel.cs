@@ -6,10 +6,6 @@ public class LoadFirstLevel
 {
     public GoogleMobileAdsDemoScript admob;
     
-    public LoadFirstLevel()
-    {
-    }
-    
     public void Awake()
     {
         admob = (GoogleMobileAdsDemoScript)gameObject.GetComponent(typeof(GoogleMobileAdsDemoScript));

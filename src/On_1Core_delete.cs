@@ -3,10 +3,6 @@ using System;
 public class On_1Core_delete
     : UnityEngine.MonoBehaviour
 {
-    public On_1Core_delete()
-    {
-    }
-    
     public void Awake()
     {
         // Only single-core devices lose this object; multi-core devices keep it.

@@ -5,10 +5,6 @@ public class On_1Core_delete_water
 {
     public Water script;
     
-    public On_1Core_delete_water()
-    {
-    }
-    
     public void Awake()
     {
         // Disables the Water component only on single-core devices; the GameObject itself stays.

@@ -6,7 +6,4 @@ using System;
 public class PlayerRotate
     : UnityEngine.MonoBehaviour
 {
-    public PlayerRotate()
-    {
-    }
 }

@@ -3,10 +3,6 @@ using System;
 public class RefreshLevel
     : UnityEngine.MonoBehaviour
 {
-    public RefreshLevel()
-    {
-    }
-    
     public void Start()
     {
         // Loads scene 0 as soon as this object starts, so the whole game restarts from the first

@@ -7,10 +7,6 @@ public class TransformStartPlacer
     
     public float y_position;
     
-    public TransformStartPlacer()
-    {
-    }
-    
     /// <summary>
     /// Only moves the object; its scale is left unchanged. Percent fields become viewport
     /// coordinates.
