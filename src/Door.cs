@@ -53,10 +53,8 @@ public class Door : MonoBehaviour
 				// The step grows each tick, so total travel is 0.01 + 0.02 + ... + 0.30 = 4.65
 				// units over about 3.9 s.
 				OpenOffset += 0.01f;
-				float openX;
-				openX = transform.position.x - OpenOffset;
-				Vector3 openPosition;
-				openPosition = transform.position;
+				float openX = transform.position.x - OpenOffset;
+				Vector3 openPosition = transform.position;
 				openPosition.x = openX;
 				transform.position = openPosition;
 				yield return new WaitForSeconds(0.13f);
@@ -69,12 +67,10 @@ public class Door : MonoBehaviour
 			while (j < 30)
 			{
 				CloseOffset += 0.01f;
-				float closeX;
 				// Closing mirrors opening with the same growing steps, so the door returns to its
 				// starting X.
-				closeX = transform.position.x + CloseOffset;
-				Vector3 closePosition;
-				closePosition = transform.position;
+				float closeX = transform.position.x + CloseOffset;
+				Vector3 closePosition = transform.position;
 				closePosition.x = closeX;
 				transform.position = closePosition;
 				yield return new WaitForSeconds(0.13f);
@@ -91,8 +87,7 @@ public class Door : MonoBehaviour
 		if (one_update)
 		{
 			one_update = false;
-			float distance;
-			distance = Vector3.Distance(player.position, myTransform.position);
+			float distance = Vector3.Distance(player.position, myTransform.position);
 			// Distance is checked at most every 0.2 s; open_on in DoorOpen ignores requests while
 			// a cycle is running.
 			if (!(distance >= activate))

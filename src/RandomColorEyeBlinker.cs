@@ -67,18 +67,14 @@ public class RandomColorEyeBlinker : MonoBehaviour
 		if (cores > 1 && one)
 		{
 			one = false;
-			float leftHeight;
 			// Halving then doubling restores the original height, e.g. 0.4 becomes 0.2 and then
 			// 0.4 again.
-			leftHeight = LeftEye.transform.localScale.y / 2f;
-			Vector3 leftScale;
-			leftScale = LeftEye.transform.localScale;
+			float leftHeight = LeftEye.transform.localScale.y / 2f;
+			Vector3 leftScale = LeftEye.transform.localScale;
 			leftScale.y = leftHeight;
 			LeftEye.transform.localScale = leftScale;
-			float rightHeight;
-			rightHeight = RightEye.transform.localScale.y / 2f;
-			Vector3 rightScale;
-			rightScale = RightEye.transform.localScale;
+			float rightHeight = RightEye.transform.localScale.y / 2f;
+			Vector3 rightScale = RightEye.transform.localScale;
 			rightScale.y = rightHeight;
 			RightEye.transform.localScale = rightScale;
 			yield return new WaitForSeconds(0.2f);

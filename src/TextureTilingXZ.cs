@@ -14,19 +14,15 @@ public class TextureTilingXZ : MonoBehaviour
 
 	public virtual void Start()
 	{
-		float scaleX;
-		Vector2 tiling;
-		float scaleZ;
-		Vector2 tiling2;
 		// Z size drives the texture's V tiling, which suits flat horizontal objects such as
 		// floors.
-		scaleX = transform.lossyScale.x * ScaleToTiles;
+		float scaleX = transform.lossyScale.x * ScaleToTiles;
 		// Read back each time so the other tiling component keeps its value.
-		tiling = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
+		Vector2 tiling = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
 		tiling.x = scaleX;
 		GetComponent<UnityEngine.Renderer>().material.mainTextureScale = tiling;
-		scaleZ = transform.lossyScale.z * ScaleToTiles;
-		tiling2 = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
+		float scaleZ = transform.lossyScale.z * ScaleToTiles;
+		Vector2 tiling2 = GetComponent<UnityEngine.Renderer>().material.mainTextureScale;
 		tiling2.y = scaleZ;
 		GetComponent<UnityEngine.Renderer>().material.mainTextureScale = tiling2;
 	}
