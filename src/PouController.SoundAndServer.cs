@@ -152,26 +152,18 @@ public partial class PouController : MonoBehaviour
 	}
 	
 	public virtual System.Collections.IEnumerator testCoins() {
-		string profil = default(string);
-		string profil_coins_string = default(string);
-		WWW profil_name = default(WWW);
-		string profil_name_string = default(string);
-		int profil_coins_int = default(int);
-		string search = default(string);
-		profil = "http://game-server.example/pou3d/pou_new.php?";
-		WWW profil_coins = default(WWW);
-		string profil_read = default(string);
-		search = "coins";
-		profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL(search);
-		profil_coins = new WWW(profil_read);
+		string profil = "http://game-server.example/pou3d/pou_new.php?";
+		string search = "coins";
+		string profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL(search);
+		WWW profil_coins = new WWW(profil_read);
 		yield return profil_coins;
-		profil_coins_string = profil_coins.text;
-		profil_coins_int = UnityBuiltins.parseInt(profil_coins_string);
+		string profil_coins_string = profil_coins.text;
+		int profil_coins_int = UnityBuiltins.parseInt(profil_coins_string);
 		search = "pou_name";
 		profil_read = profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("pou_name");
-		profil_name = new WWW(profil_read);
+		WWW profil_name = new WWW(profil_read);
 		yield return profil_name;
-		profil_name_string = profil_name.text;
+		string profil_name_string = profil_name.text;
 		WWW profil_TimeInstall = new WWW(profil + "Android_ID=" + WWW.EscapeURL(Android_ID) + "&search=" + WWW.EscapeURL("TimeInstall"));
 		yield return profil_TimeInstall;
 		string profil_TimeInstall_string = profil_TimeInstall.text;
